@@ -1424,7 +1424,7 @@ namespace AppForBT5525
                 // The reply is split on carriage returns only. Any line feed stays inside each
                 // entry, and a trailing carriage return adds an empty last entry. Entries are
                 // appended, so the caller's list keeps its earlier contents.
-                rcvMsg.AddRange(Program.form_Interface.rcvMsg.Split("\r"));
+                rcvMsg.AddRange(Program.form_Interface.rcvMsg.Split('\r'));
                 return ret;
             }
             else

@@ -1,4 +1,5 @@
 using AppForBT5525.Properties;
+using StringExtensions;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -450,7 +451,7 @@ namespace AppForBT5525
             Command_BT5525.CmdIDN(out string response_info, "");
             // Assumes a reply of at least four comma-separated fields. Fewer fields throws
             // IndexOutOfRange.
-            var info = response_info.Split(",");
+            var info = response_info.Split(',');
 
             //表示
             Lbl_model.Text = info[1];

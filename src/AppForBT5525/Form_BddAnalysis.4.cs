@@ -12,12 +12,7 @@ namespace AppForBT5525
 {
     public partial class Form_BddAnalysis : Form
     {
-        public static int[] array_cvi_id;       //Sample ID corresponding to the breakdown event
-        public static double[] array_cvi_time;  //Time when a breakdown event occurs
-        public static double[] array_cvi_value; //Leak current value at the time of breakdown event
-        public static int[] array_flag_bit;     //Flag of breakdown event
-        public static List<Button> Btn_bdd_evt; //Results button of breakdown event
-        public static List<Form_BddEvent> form_evt_list; //Opened breakdown report screens
+        public static List<Form_BddEvent> form_evt_list = new List<Form_BddEvent>(); //Opened breakdown report screens
         /*Event occurance flag. 
          Bit[0]:Constant current/voltage switching fault CC->CV
          Bit[1]:Unstable leakage current due to heavy I flow
@@ -25,7 +20,7 @@ namespace AppForBT5525
          Bit[3]:instantaneous cutoff failure
          Bit[4]:Others*/
         ////      Timer-Tick       ////
-        static int time_count;
+        static int time_count = 0;
         private void Timer1_Tick(object sender, EventArgs e)
         {
             // Re-entrancy guard. Every exit path below must clear flag_timer1, or polling stops
@@ -165,12 +160,12 @@ namespace AppForBT5525
             string[] splitstring;
             //:CMD? retun ⇒ "R" n "Z", "r.rrr"E ss, WW sssss fff bb ddd kkk s" + CR + LF
             //[1] n ⇒ Measurement result classification
-            splitstring = return_string.Split(",");
+            splitstring = return_string.Split(',');
             // Fields are read by fixed position. The reply must contain at least seven
             // comma-separated fields, since field 6 is read below.
             string strStatus = splitstring[1].Replace(" ", "");
             //[2] r.rrrr ⇒ Measured value (Insulation resistance/Leakage current)
-            string[] splitRmeas = splitstring[2].Replace(" ", "").Split("E");
+            string[] splitRmeas = splitstring[2].Replace(" ", "").Split('E');
             splitRmeas[0].StringToValue(out double valueR);
             /////update meas status display/////
             switch (strStatus)
@@ -388,7 +383,7 @@ namespace AppForBT5525
             Command_BT5525.GetFactBddMemory(out string resultBdd);
             //Time,status,valueCV,Flag
             //return value 1 count= 4 contain
-            splitstring = resultBdd.Split(",");
+            splitstring = resultBdd.Split(',');
             // Each event uses four consecutive fields (time, type, value, flag). The reply must
             // therefore hold at least 4 * bddCount fields.
             for (int i = 0; i < bddCount; i++)

@@ -371,7 +371,7 @@ namespace AppForBT5525
             Command_BT5525.GetCompLimit(out string read_str);
 
             // The reply must contain a comma. A reply without one makes tmp_str[1] throw.
-            string[] tmp_str = read_str.Split(",");
+            string[] tmp_str = read_str.Split(',');
 
             lower_str = tmp_str[1];
             upper_str = tmp_str[0];

@@ -355,7 +355,7 @@ namespace AppForBT5525
             Command_BT5525.GetKeylockPasscode(out string cmd);
             // This expects the reply to contain a comma. Without one, cmds[1] throws
             // IndexOutOfRangeException.
-            string[] cmds = cmd.Split(",");
+            string[] cmds = cmd.Split(',');
 
             string onOff = cmds[0];
             string passcode = cmds[1].Replace("\"", "");
@@ -744,7 +744,7 @@ namespace AppForBT5525
             Command_BT5525.CmdIDN(out cmd, "");
             // The identification reply must have at least four comma-separated fields. Fields 1 to
             // 3 are model, serial number and CPU version.
-            string[] strSplit = cmd.Split(",");
+            string[] strSplit = cmd.Split(',');
 
             Lbl_model.Text = strSplit[1];
             Lbl_serial.Text = strSplit[2];

@@ -1,4 +1,3 @@
-using BT5525;
 using System.Windows.Forms;
 
 namespace AppForBT5525

@@ -1,4 +1,3 @@
-using BT5525;
 using System.Text.RegularExpressions;
 
 namespace AppForBT5525

@@ -1,4 +1,3 @@
-using BT5525;
 using StringExtensions;
 using System.Text.RegularExpressions;
 

@@ -95,7 +95,7 @@ namespace AppForBT5525
 			Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
 			StreamReader reader = new StreamReader(this.Tbx_filename.Text, Encoding.GetEncoding("shift_jis"));
 			buf = reader.ReadLine();
-			str = buf.Split(",");
+			str = buf.Split(',');
 			// The first line must read "#BRILAVEL,BT5525". Otherwise no command is sent and only
 			// an error is shown.
 			if ((str[0] == "#BRILAVEL") && (str[1] == "BT5525"))

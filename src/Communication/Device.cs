@@ -5,7 +5,7 @@ namespace Communication
     /// <summary>
     /// リソースタイプ
     /// </summary>
-    internal enum COMMTYPE
+    public enum COMMTYPE
     {
         /// <summary>
         /// USB
@@ -20,7 +20,7 @@ namespace Communication
     /// <summary>
     /// 機種
     /// </summary>
-    internal enum MODEL
+    public enum MODEL
     {
         /// <summary>
         /// BT5525

@@ -13,7 +13,7 @@ namespace StringExtensions
         /// <param name="str">String型の変数(キャストしたい値)</param>
         /// <param name="val">Value型の変数(キャストされる変数)</param>
         /// <returns>true=成功<br/>false=失敗</returns>
-        public static bool StringToValue(string str, out byte val)
+        public static bool StringToValue(this string str, out byte val)
         {
             // TryParse assigns val on every path and sets it to zero on failure, so this line
             // changes nothing.
@@ -30,7 +30,7 @@ namespace StringExtensions
         /// <param name="str">String型の変数(キャストしたい値)</param>
         /// <param name="val">Value型の変数(キャストされる変数)</param>
         /// <returns>true=成功<br/>false=失敗</returns>
-        public static bool StringToValue(string str, out short val)
+        public static bool StringToValue(this string str, out short val)
         {
             val = 0;
             // A value outside -32768..32767, such as "40000", fails and leaves val at zero rather
@@ -44,7 +44,7 @@ namespace StringExtensions
         /// <param name="str">String型の変数(キャストしたい値)</param>
         /// <param name="val">Value型の変数(キャストされる変数)</param>
         /// <returns>true=成功<br/>false=失敗</returns>
-        public static bool StringToValue(string str, out int val)
+        public static bool StringToValue(this string str, out int val)
         {
             val = 0;
             // Parsing does not depend on the PC's regional settings, so instrument replies read
@@ -58,7 +58,7 @@ namespace StringExtensions
         /// <param name="str">String型の変数(キャストしたい値)</param>
         /// <param name="val">Value型の変数(キャストされる変数)</param>
         /// <returns>true=成功<br/>false=失敗</returns>
-        public static bool StringToValue(string str, out long val)
+        public static bool StringToValue(this string str, out long val)
         {
             val = 0;
             // A null or empty string returns false with val zero and throws nothing.
@@ -71,7 +71,7 @@ namespace StringExtensions
         /// <param name="str">String型の変数(キャストしたい値)</param>
         /// <param name="val">Value型の変数(キャストされる変数)</param>
         /// <returns>true=成功<br/>false=失敗</returns>
-        public static bool StringToValue(string str, out double val)
+        public static bool StringToValue(this string str, out double val)
         {
             val = 0;
             // NumberStyles.Any also allows exponent notation, so a reply such as "1.234E+00"
@@ -85,7 +85,7 @@ namespace StringExtensions
         /// <param name="str">String型の変数(キャストしたい値)</param>
         /// <param name="val">Value型の変数(キャストされる変数)</param>
         /// <returns>true=成功<br/>false=失敗</returns>
-        public static bool StringToValue(string str, out decimal val)
+        public static bool StringToValue(this string str, out decimal val)
         {
             val = 0;
             // Decimal keeps the exact digits of the text, which double may round.
