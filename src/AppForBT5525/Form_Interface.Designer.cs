@@ -39,6 +39,7 @@ namespace AppForBT5525
             this.tSCbx_csv_delimiter = new System.Windows.Forms.ToolStripComboBox();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.optionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.languageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.Gbx_function = new System.Windows.Forms.GroupBox();
             this.RBt_function2 = new System.Windows.Forms.RadioButton();
             this.RBt_function1 = new System.Windows.Forms.RadioButton();
@@ -206,6 +207,7 @@ namespace AppForBT5525
             this.pDFMAnualToolStripMenuItem1,
             this.toolStripSeparator1,
             this.cSVdelimiterToolStripMenuItem,
+            this.languageToolStripMenuItem,
             this.toolStripSeparator2,
             this.optionToolStripMenuItem});
             this.toolToolStripMenuItem.ForeColor = System.Drawing.Color.White;
@@ -272,6 +274,13 @@ namespace AppForBT5525
             // 
             this.toolStripSeparator2.Name = "toolStripSeparator2";
             this.toolStripSeparator2.Size = new System.Drawing.Size(151, 6);
+            // 
+            // languageToolStripMenuItem
+            // 
+            this.languageToolStripMenuItem.Name = "languageToolStripMenuItem";
+            this.languageToolStripMenuItem.Size = new System.Drawing.Size(154, 22);
+            this.languageToolStripMenuItem.Text = "Option";
+            this.languageToolStripMenuItem.Click += new System.EventHandler(this.optionToolStripMenuItem_Click);
             // 
             // optionToolStripMenuItem
             // 
@@ -407,6 +416,7 @@ namespace AppForBT5525
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem toolToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem optionToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem languageToolStripMenuItem;
         private System.Windows.Forms.Button Btn_exit;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label1;

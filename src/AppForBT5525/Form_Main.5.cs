@@ -768,6 +768,7 @@ namespace AppForBT5525
             Nud_compdelay.Name = "Nud_compdelay";
             Nud_compdelay.Value = new decimal(new int[] { 1, 0, 0, 196608 });
             Nud_compdelay.ValueChanged += new EventHandler(Nud_delay_ValueChanged);
+            Nud_compdelay.TextChanged += new EventHandler(Nud_delay_TextChanged);
             // 
             // Lbl_compdelay
             // 
@@ -800,6 +801,7 @@ namespace AppForBT5525
             Nud_timer.Name = "Nud_timer";
             Nud_timer.Value = new decimal(new int[] { 1, 0, 0, 0 });
             Nud_timer.ValueChanged += new EventHandler(Nud_timer_ValueChanged);
+            Nud_timer.TextChanged += new EventHandler(Nud_timer_TextChanged);
             // 
             // label_timer
             // 
@@ -862,6 +864,7 @@ namespace AppForBT5525
             Nud_voltage.Name = "Nud_voltage";
             Nud_voltage.Value = new decimal(new int[] { 25, 0, 0, 0 });
             Nud_voltage.ValueChanged += new EventHandler(Nud_voltage_ValueChanged);
+            Nud_voltage.TextChanged += new EventHandler(Nud_voltage_TextChanged);
             // 
             // label_range
             // 
@@ -1021,6 +1024,7 @@ namespace AppForBT5525
             Nud_contactcheck.Name = "Nud_contactcheck";
             Nud_contactcheck.Value = new decimal(new int[] { 22, 0, 0, 0 });
             Nud_contactcheck.ValueChanged += new EventHandler(Nud_contactcheck_ValueChanged);
+            Nud_contactcheck.TextChanged += new EventHandler(Nud_contactcheck_TextChanged);
             // 
             // Cbx_contactcheck
             // 
@@ -1079,6 +1083,7 @@ namespace AppForBT5525
             Nud_bdd_cvv.Name = "Nud_bdd_cvv";
             Nud_bdd_cvv.Value = new decimal(new int[] { 1, 0, 0, 0 });
             Nud_bdd_cvv.ValueChanged += new EventHandler(Nud_bdd_cvv_ValueChanged);
+            Nud_bdd_cvv.TextChanged += new EventHandler(Nud_bdd_cvv_TextChanged);
             // 
             // label_bddstop
             // 
@@ -1101,6 +1106,7 @@ namespace AppForBT5525
             Nud_bdd_cvi.Name = "Nud_bdd_cvi";
             Nud_bdd_cvi.Value = new decimal(new int[] { 1, 0, 0, 0 });
             Nud_bdd_cvi.ValueChanged += new EventHandler(Nud_bdd_cvi_ValueChanged);
+            Nud_bdd_cvi.TextChanged += new EventHandler(Nud_bdd_cvi_TextChanged);
             // 
             // label_bdd_cvi
             // 
@@ -1123,6 +1129,7 @@ namespace AppForBT5525
             Nud_bdd_ccv.Name = "Nud_bdd_ccv";
             Nud_bdd_ccv.Value = new decimal(new int[] { 1, 0, 0, 0 });
             Nud_bdd_ccv.ValueChanged += new EventHandler(Nud_bdd_ccv_ValueChanged);
+            Nud_bdd_ccv.TextChanged += new EventHandler(Nud_bdd_ccv_TextChanged);
             // 
             // label_contactcheck_unit
             // 
@@ -1327,6 +1334,7 @@ namespace AppForBT5525
             Cbx_extiotestpin.Items.AddRange(new object[] { resources.GetString("Cbx_extiotestpin.Items"), resources.GetString("Cbx_extiotestpin.Items1"), resources.GetString("Cbx_extiotestpin.Items2"), resources.GetString("Cbx_extiotestpin.Items3"), resources.GetString("Cbx_extiotestpin.Items4"), resources.GetString("Cbx_extiotestpin.Items5") });
             resources.ApplyResources(Cbx_extiotestpin, "Cbx_extiotestpin");
             Cbx_extiotestpin.Name = "Cbx_extiotestpin";
+            Cbx_extiotestpin.SelectedIndexChanged += new EventHandler(Cbx_extiotestpin_SelectedIndexChanged);
             // 
             // label_extiotestpin
             // 
@@ -1370,6 +1378,7 @@ namespace AppForBT5525
             Nud_contrast.Name = "Nud_contrast";
             Nud_contrast.Value = new decimal(new int[] { 5, 0, 0, 0 });
             Nud_contrast.ValueChanged += new EventHandler(Nud_contrast_ValueChanged);
+            Nud_contrast.TextChanged += new EventHandler(Nud_contrast_TextChanged);
             // 
             // Tbx_keylockpasscode_set
             // 

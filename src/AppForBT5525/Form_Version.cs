@@ -115,6 +115,7 @@ namespace AppForBT5525
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
 			this.Name = "Form_Version";
+			this.Load += new System.EventHandler(this.Form_Version_Load);
 			((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();
