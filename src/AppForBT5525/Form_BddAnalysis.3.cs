@@ -943,6 +943,7 @@ namespace AppForBT5525
         private void Measurement_init()
         {
             Form_BddEvt_close();
+            Tab_set.TabPages.Remove(tabPage_CVI_wave);
             BtnAnalysisStatus(false);
             BtnBddEvtStatus(false, 8);
             Lbl_meas_status.Text = "";

@@ -275,6 +275,7 @@ namespace AppForBT5525
                 flag_app_status = 0;
             }
             //instantaneous cutoff event button only
+            if (count_cvi > 0) Tab_set.TabPages.Add(tabPage_CVI_wave);
             BtnBddEvtStatus(true, count_cvi);
             BtnBddEvt_name(count_cvi);
             //Breakdown report mode-off
@@ -386,6 +387,7 @@ namespace AppForBT5525
             splitstring = resultBdd.Split(',');
             // Each event uses four consecutive fields (time, type, value, flag). The reply must
             // therefore hold at least 4 * bddCount fields.
+            int count_cvi = 0;
             for (int i = 0; i < bddCount; i++)
             {
                 splitstring[4 * i].Replace(" ", "").StringToValue(out array_bddTime[i]);
@@ -416,6 +418,16 @@ namespace AppForBT5525
                     Value = array_bddValue[i].ToString(),
                 };
                 _list_both_data.Add(both_data);
+                //instantaneous cutoff event: its report button and CV:I row
+                if (array_bddType[i] == "CVI")
+                {
+                    array_cvi_id[count_cvi] = (int)(array_bddTime[i] / g_sampling_time);
+                    array_cvi_time[count_cvi] = array_bddTime[i];
+                    array_cvi_value[count_cvi] = array_bddValue[i];
+                    array_flag_bit[count_cvi] = flag;
+                    count_cvi++;
+                    AddDataGrid_cvi_bdd(count_cvi, i + 1, array_bddTime[i], array_bddValue[i]);
+                }
             }
         }
 
@@ -447,7 +459,7 @@ namespace AppForBT5525
                     cbx_id++;
                 }
             }
-            Lbl_cvi_thr.Text.StringToValue(out cvi_thr);
+            cvi_thr = (double)Nud_bdd_cvi.Value;
             //Breakdown report screen
             Form_BddEvent f_bddevt = new Form_BddEvent(cbx_id + 1,
                                                         array_cvi_id[cbx_id] + 1,

@@ -1,3 +1,5 @@
+using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 using AppForBT5525.Properties;
 using Xunit;
@@ -25,6 +27,50 @@ namespace AppForBT5525.Tests
                 // No serial port of vendor 108F exists here, so LAN is forced and USB disabled.
                 Assert.True(Ui.Get<RadioButton>(form, "RBt_connect_lan").Checked);
                 Assert.False(Ui.Get<RadioButton>(form, "RBt_connect_usb").Enabled);
+            }
+        }
+
+        [Fact]
+        public void LanguageOptionStoresTheChoiceThatTheNextStartApplies()
+        {
+            var before = Thread.CurrentThread.CurrentUICulture;
+            try
+            {
+                Settings.Default.Language = "Auto";
+                using (var dialog = new Form_LanguageOption())
+                {
+                    dialog.Show();
+                    Ui.Get<RadioButton>(dialog, "RBt_japanese").Checked = true;
+                    Ui.Get<Button>(dialog, "Btn_ok").PerformClick();
+                }
+                Assert.Equal("ja-JP", Settings.Default.Language);
+
+                using (var dialog = new Form_LanguageOption())
+                {
+                    dialog.Show();
+                    Assert.True(Ui.Get<RadioButton>(dialog, "RBt_japanese").Checked);
+                    Ui.Get<RadioButton>(dialog, "RBt_english").Checked = true;
+                    Ui.Get<Button>(dialog, "Btn_cancel").PerformClick();
+                }
+                Assert.Equal("ja-JP", Settings.Default.Language);
+
+                // What Form_Interface's constructor runs at the restart
+                Settings.Default.Connect = true;
+                CommonUtil.Initialise();
+                Assert.Equal("ja-JP", Thread.CurrentThread.CurrentUICulture.Name);
+                Assert.Equal("未接続", Resources.InfoNotConnected);
+                Assert.False(Settings.Default.Connect);
+
+                // A culture name that does not exist leaves the culture as it was
+                Settings.Default.Language = "xx-Nowhere";
+                CommonUtil.Initialise();
+                Assert.Equal("ja-JP", Thread.CurrentThread.CurrentUICulture.Name);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentUICulture = before;
+                Settings.Default.Language = "Auto";
+                Settings.Default.Save();
             }
         }
     }
