@@ -73,5 +73,49 @@ namespace AppForBT5525.Tests
                 Settings.Default.Save();
             }
         }
+
+        [Fact]
+        public void ConnectOverLanSavesTheAddressOpensTheScreenAndClosesOnReturn()
+        {
+            using (var bench = new Bench())
+            {
+                bench.Open<Form_Main>(screen =>
+                {
+                    Assert.Equal(Communication.MODEL.BT5525, bench.Main.GetIDModel());
+                    Assert.True(Command_BT5525.CmdIDN(out string idn));
+                    Assert.Equal("BT5525", idn.Split(',')[1]);
+                    Assert.Equal(bench.Main.GetSerial(), idn.Split(',')[2]);
+                });
+                Settings.Default.Reload();
+                Assert.Equal(bench.Sim.Port, Settings.Default.LANPort);
+                Assert.Equal("127.0.0.1", Settings.Default.IPAddress);
+                // The link was closed when the screen returned.
+                Assert.False(bench.Main.SendQueryMsg("*IDN?"));
+            }
+        }
+
+        [Fact]
+        public void ConnectWithNothingListeningShowsTheOpenError()
+        {
+            using (var bench = new Bench())
+            {
+                bench.Sim.Stop();
+                var button = Ui.Get<Button>(bench.Main, "Btn_connect");
+                var texts = Ui.Messages(() => button.PerformClick());
+                Assert.Equal(new[] { Resources.OpenErr }, texts);
+                Assert.True(button.Enabled);
+            }
+        }
+
+        [Fact]
+        public void ContinueWithoutConnectionOpensTheScreenNotConnected()
+        {
+            using (var bench = new Bench())
+            {
+                bench.Open<Form_Main>(screen => Assert.Contains(Resources.InfoNotConnected, screen.Text), connect: false);
+                bench.Open<Form_BddAnalysis>(screen => Assert.Contains(Resources.InfoNotConnected, screen.Text), connect: false);
+                Assert.False(Settings.Default.Connect);
+            }
+        }
     }
 }

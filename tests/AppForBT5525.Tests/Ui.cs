@@ -47,19 +47,86 @@ namespace AppForBT5525.Tests
             var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             var timer = new Timer { Interval = 100 };
             var errors = new List<Exception>();
+            bool running = true;
             timer.Tick += (s, e) =>
             {
+                timer.Stop();
                 foreach (var form in Application.OpenForms.Cast<Form>().ToList())
                 {
                     if (!form.Visible || !seen.Add(form)) continue;
                     try { onShown(form); }
                     catch (Exception ex) { errors.Add(ex); form.Close(); }
                 }
+                if (running) timer.Start();
             };
             timer.Start();
             try { blocking(); }
-            finally { timer.Stop(); timer.Dispose(); }
+            finally { running = false; timer.Stop(); timer.Dispose(); }
             if (errors.Count > 0) throw new AggregateException(errors);
+        }
+
+        /// <summary>
+        /// Runs <paramref name="act"/>, answers every message box it shows with
+        /// <paramref name="answer"/> and returns their texts.
+        /// </summary>
+        public static List<string> Messages(Action act, DialogResult answer = DialogResult.OK)
+        {
+            var texts = new List<string>();
+            Run(act, f =>
+            {
+                if (f.GetType().Name != "MessageBoxForm") return;
+                texts.Add(MessageText(f));
+                f.DialogResult = answer;
+            });
+            return texts;
+        }
+    }
+
+    /// <summary>
+    /// The device stand-in on a free loopback port and the main window as Program.Main makes it,
+    /// pointed at that port.
+    /// </summary>
+    internal sealed class Bench : IDisposable
+    {
+        public readonly BT5525Sim.Simulator Sim;
+        public readonly Form_Interface Main;
+
+        public Bench(BT5525Sim.SimulatorOptions options = null)
+        {
+            Sim = new BT5525Sim.Simulator(options ?? new BT5525Sim.SimulatorOptions());
+            Sim.Start(0);
+            Main = new Form_Interface();
+            Program.form_Interface = Main;
+            Main.Show();
+            Properties.Settings.Default.StartCheck = false;
+            Ui.Get<TextBox>(Main, "Tbx_lan_ip").Text = "127.0.0.1";
+            Ui.Get<NumericUpDown>(Main, "Nud_lan_port").Value = Sim.Port;
+        }
+
+        /// <summary>
+        /// Clicks Connect (or Continue without a connection) with the given function and hands
+        /// the screen that opens to <paramref name="use"/>; the screen is closed afterwards.
+        /// </summary>
+        public void Open<T>(Action<T> use, bool connect = true) where T : Form
+        {
+            Ui.Get<RadioButton>(Main, typeof(T) == typeof(Form_Main) ? "RBt_function1" : "RBt_function2").Checked = true;
+            var button = Ui.Get<Button>(Main, connect ? "Btn_connect" : "Btn_connect_skip");
+            bool opened = false;
+            Ui.Run(() => button.PerformClick(), f =>
+            {
+                if (!(f is T screen)) return;
+                opened = true;
+                try { use(screen); }
+                finally { screen.Close(); }
+            });
+            Assert.True(opened, typeof(T).Name + " did not open");
+        }
+
+        public void Dispose()
+        {
+            Main.Dispose();
+            Sim.Stop();
+            Properties.Settings.Default.Reload();
         }
     }
 }
