@@ -117,5 +117,67 @@ namespace AppForBT5525.Tests
                 Assert.False(Settings.Default.Connect);
             }
         }
+
+        [Fact]
+        public void UsbConnectHandsTheListedPortToTheDevice()
+        {
+            using (var bench = new Bench())
+            {
+                Assert.Equal("COM7", new COM().GetPortNumber("USB Serial Device (COM7)"));
+                // No vendor-108F port exists here: list one by hand, as InitUSBPort would.
+                var usb = Ui.Get<RadioButton>(bench.Main, "RBt_connect_usb");
+                var ports = Ui.Get<ComboBox>(bench.Main, "Cbx_usb_com_port");
+                usb.Enabled = ports.Enabled = true;
+                ports.Items.Add("USB Serial Device (COM7)");
+                ports.SelectedIndex = 0;
+                usb.Checked = true;
+                Assert.True(bench.Main.SetInterface());
+                Assert.Equal(Communication.COMMTYPE.USB, bench.Main.GetCommtype());
+                // The port cannot be opened on this machine, so Connect reports the open error.
+                var texts = Ui.Messages(() => Ui.Get<Button>(bench.Main, "Btn_connect").PerformClick());
+                Assert.Equal(new[] { Resources.OpenErr }, texts);
+            }
+        }
+
+        [Fact]
+        public void VersionMenuShowsTheProgramVersion()
+        {
+            using (var bench = new Bench())
+            {
+                string shown = null;
+                Ui.Run(() => Ui.Call(bench.Main, "versionToolStripMenuItem_Click", null, System.EventArgs.Empty), f =>
+                {
+                    shown = Ui.Get<Label>(f, "Lbl_version").Text;
+                    f.Close();
+                });
+                Assert.Equal("Version " + typeof(Form_Version).Assembly.GetName().Version, shown);
+                Assert.True(bench.Main.Visible);
+            }
+        }
+
+        [Fact]
+        public void CsvDelimiterMenuStoresTheChoice()
+        {
+            using (var bench = new Bench())
+            {
+                var delimiter = Ui.Get<ToolStripComboBox>(bench.Main, "tSCbx_csv_delimiter");
+                delimiter.SelectedIndex = 1;
+                Assert.Equal("semicolon", Settings.Default.SetGeneralListSeparator);
+                delimiter.SelectedIndex = 0;
+                Assert.Equal("comma", Settings.Default.SetGeneralListSeparator);
+            }
+        }
+
+        [Fact]
+        public void PdfManualMenuReportsAMissingManual()
+        {
+            using (var bench = new Bench())
+            {
+                var folder = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Application.ExecutablePath), "Manual");
+                Assert.False(System.IO.File.Exists(System.IO.Path.Combine(folder, "BT5525SampleApplicationManual_en.pdf")));
+                var texts = Ui.Messages(() => Ui.Call(bench.Main, "englishToolStripMenuItem_Click", null, System.EventArgs.Empty));
+                Assert.Equal(new[] { Resources.MsgPdfManualExistError }, texts);
+            }
+        }
     }
 }
