@@ -671,6 +671,7 @@ namespace AppForBT5525
             Get_backlight();
             Get_powerfreq();
             Get_rs_speed();
+            Get_extiotestpin();
 
             Get_if();
 
