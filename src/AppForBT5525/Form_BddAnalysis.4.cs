@@ -421,7 +421,8 @@ namespace AppForBT5525
                 //instantaneous cutoff event: its report button and CV:I row
                 if (array_bddType[i] == "CVI")
                 {
-                    array_cvi_id[count_cvi] = (int)(array_bddTime[i] / g_sampling_time);
+                    // sample i lies at (i + 1) * g_sampling_time on the time axis
+                    array_cvi_id[count_cvi] = (int)Math.Round(array_bddTime[i] / g_sampling_time) - 1;
                     array_cvi_time[count_cvi] = array_bddTime[i];
                     array_cvi_value[count_cvi] = array_bddValue[i];
                     array_flag_bit[count_cvi] = flag;

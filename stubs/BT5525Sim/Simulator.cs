@@ -19,7 +19,7 @@ namespace BT5525Sim
         /// <summary>Capacitance in farads.</summary>
         public double Capacitance { get; set; } = 100e-9;
 
-        /// <summary>Moment of one breakdown, in ms after STAR; null for none.</summary>
+        /// <summary>Moment of the first breakdown, repeated at that period, in ms after STAR; null for none.</summary>
         public double? BreakdownMs { get; set; }
 
         /// <summary>Length of a test with the timer OFF, in ms; 0 runs until STOP.</summary>

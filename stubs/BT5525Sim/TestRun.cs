@@ -22,7 +22,8 @@ namespace BT5525Sim
 
     /// <summary>
     /// Constant-current charge into R||C up to the set voltage, then constant voltage. An optional
-    /// breakdown dips the voltage and lifts the current for a moment. Times are ms from STAR.
+    /// breakdown, repeated every BreakdownMs, dips the voltage and lifts the current for a moment.
+    /// Times are ms from STAR.
     /// </summary>
     internal sealed class TestRun
     {
@@ -123,7 +124,8 @@ namespace BT5525Sim
             double bound = Math.Min(t, EndAfterMs);
             // after this nothing changes any more, so the walk may jump ahead
             double settled = ContactFail || voltageError ? 0
-                : Math.Max(Math.Max(chargedMs, JudgeDelayMs), (BreakdownMs ?? 0) + BreakdownWidthMs) + 2 * SampleMs;
+                : BreakdownMs.HasValue ? double.PositiveInfinity
+                : Math.Max(chargedMs, JudgeDelayMs) + 2 * SampleMs;
             while (true)
             {
                 double ts = (next + 1) * SampleMs;
@@ -214,7 +216,7 @@ namespace BT5525Sim
                 v = Volt;
                 i = Volt / Res;
             }
-            if (BreakdownMs.HasValue && t >= BreakdownMs.Value && t < BreakdownMs.Value + BreakdownWidthMs)
+            if (BreakdownMs.HasValue && t >= BreakdownMs.Value && t % BreakdownMs.Value < BreakdownWidthMs)
             {
                 v *= 1 - BreakdownDip;
                 i = Math.Min(LimitA, i * BreakdownGain);
