@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using AppForBT5525.Properties;
 using BT5525Sim;
@@ -38,24 +37,7 @@ namespace AppForBT5525.Tests
             s.Save();
         }
 
-        static void Pump(Func<bool> done, int ms = 15000)
-        {
-            var end = DateTime.Now.AddMilliseconds(ms);
-            while (!done() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            Assert.True(done(), "timed out");
-        }
-
         static T C<T>(Form_BddAnalysis s, string name) => Ui.Get<T>(s, name);
-
-        static string Ask(string query)
-        {
-            Command_BT5525.GetCommand(out string reply, query);
-            return reply;
-        }
 
         /// <summary>Turns CV:V and CV:I detection on, clicks Start and waits for the end.</summary>
         static void Measure(Form_BddAnalysis s)
@@ -63,7 +45,7 @@ namespace AppForBT5525.Tests
             C<ComboBox>(s, "Cbx_bdd_cvv").SelectedIndex = 1;
             C<ComboBox>(s, "Cbx_bdd_cvi").SelectedIndex = 1;
             C<EllipseButoon>(s, "EBt_start").PerformClick();
-            Pump(() => !C<bool>(s, "flag_sampling") && C<EllipseButoon>(s, "EBt_start").Enabled);
+            Ui.Until(() => !C<bool>(s, "flag_sampling") && C<EllipseButoon>(s, "EBt_start").Enabled);
         }
 
         [Fact]
@@ -84,7 +66,7 @@ namespace AppForBT5525.Tests
                     Assert.Equal(3, C<NumericUpDown>(s, "Nud_decimationrate").Value);
                     // 1000 samples of 4 x 60.376 us, and the rate written to the instrument
                     Assert.Equal("241.502 ms", C<Label>(s, "Lbl_samptime").Text);
-                    Assert.Equal("0x03", Ask("FACT:SYST:FPGA:READ? 8,0x02000096"));
+                    Assert.Equal("0x03", Ui.Query("FACT:SYST:FPGA:READ? 8,0x02000096"));
                     C<NumericUpDown>(s, "Nud_sampling").Value = 500;
                     Assert.Equal("120.751 ms", C<Label>(s, "Lbl_samptime").Text);
                 });
@@ -121,19 +103,19 @@ namespace AppForBT5525.Tests
                         C<NumericUpDown>(s, "Nud_dutcapacity").Value = 20.5m;
                     });
                     Assert.Empty(texts);
-                    Assert.Equal("150", Ask("VOLT?"));
-                    Assert.Equal("200M", Ask("RANG?"));
-                    Assert.Equal("7", Ask("SPE?"));
-                    Assert.Equal("2.500", Ask("TIM?"));
-                    Assert.Equal("ON", Ask("CONT?"));
-                    Assert.Equal("12.5E-09", Ask("CONT:CAP:THR?"));
-                    Assert.Equal("ON,3.5", Ask("BDD:CC:V?") + "," + Ask("BDD:CC:V:THR?"));
-                    Assert.Equal("ON,4.5", Ask("BDD:CV:V?") + "," + Ask("BDD:CV:V:THR?"));
-                    Assert.Equal("ON,50.5", Ask("BDD:CV:I?") + "," + Ask("BDD:CV:I:THR?"));
-                    Assert.Equal("ON", Ask("BDD:STOP?"));
-                    Assert.Equal("ON", Ask("CHAR:LIM:AUTO?"));
-                    Assert.Equal("0.500", Ask("CHAR:TIME?"));
-                    Assert.Equal("OFF,20.5E-09", Ask("CHAR:CAP:AUTO?") + "," + Ask("CHAR:CAP?"));
+                    Assert.Equal("150", Ui.Query("VOLT?"));
+                    Assert.Equal("200M", Ui.Query("RANG?"));
+                    Assert.Equal("7", Ui.Query("SPE?"));
+                    Assert.Equal("2.500", Ui.Query("TIM?"));
+                    Assert.Equal("ON", Ui.Query("CONT?"));
+                    Assert.Equal("12.5E-09", Ui.Query("CONT:CAP:THR?"));
+                    Assert.Equal("ON,3.5", Ui.Query("BDD:CC:V?") + "," + Ui.Query("BDD:CC:V:THR?"));
+                    Assert.Equal("ON,4.5", Ui.Query("BDD:CV:V?") + "," + Ui.Query("BDD:CV:V:THR?"));
+                    Assert.Equal("ON,50.5", Ui.Query("BDD:CV:I?") + "," + Ui.Query("BDD:CV:I:THR?"));
+                    Assert.Equal("ON", Ui.Query("BDD:STOP?"));
+                    Assert.Equal("ON", Ui.Query("CHAR:LIM:AUTO?"));
+                    Assert.Equal("0.500", Ui.Query("CHAR:TIME?"));
+                    Assert.Equal("OFF,20.5E-09", Ui.Query("CHAR:CAP:AUTO?") + "," + Ui.Query("CHAR:CAP?"));
 
                     // The instrument keeps whole volts and ms timers: 25.5 V and 1.2345 s come back
                     // rounded, so the read-back differs.
@@ -158,14 +140,14 @@ namespace AppForBT5525.Tests
                     C<ComboBox>(s, "Cbx_bdd_cvi").SelectedIndex = 1;
                     var start = C<EllipseButoon>(s, "EBt_start");
                     Ui.Call(s, "Form_BddAnalysis_KeyDown", s, new KeyEventArgs(Keys.F5));
-                    Pump(() => C<Label>(s, "Lbl_status").Text == Resources.StatusMeasure);
+                    Ui.Until(() => C<Label>(s, "Lbl_status").Text == Resources.StatusMeasure);
                     Assert.False(start.Enabled);
-                    Pump(() => C<Label>(s, "Lbl_bdd_count_all").Text != "-", 3000);
+                    Ui.Until(() => C<Label>(s, "Lbl_bdd_count_all").Text != "-", 3000);
                     // F5 again while running is ignored
                     Ui.Call(s, "Form_BddAnalysis_KeyDown", s, new KeyEventArgs(Keys.F5));
-                    Assert.Equal("1", Ask("STAT?"));
+                    Assert.Equal("1", Ui.Query("STAT?"));
                     C<EllipseButoon>(s, "EBt_stop").PerformClick();
-                    Pump(() => start.Enabled);
+                    Ui.Until(() => start.Enabled);
 
                     Assert.Equal(Resources.StatusStop, C<Label>(s, "Lbl_status").Text);
                     Assert.Equal("100 MΩ", C<Label>(s, "Lbl_meas_status").Text);
@@ -404,15 +386,15 @@ namespace AppForBT5525.Tests
                     monitor.Checked = true;
                     Assert.True(C<System.Windows.Forms.Timer>(s, "timer1").Enabled);
                     Command_BT5525.CmdMeasureStart();   // started on the instrument
-                    Pump(() => C<bool>(s, "flag_sampling"));
+                    Ui.Until(() => C<bool>(s, "flag_sampling"));
                     Assert.Equal(Resources.StatusMeasure, C<Label>(s, "Lbl_status").Text);
 
                     // unticking while a test runs asks first; Cancel keeps monitoring
                     Assert.Single(Ui.Messages(() => monitor.Checked = false, DialogResult.Cancel));
                     Assert.True(monitor.Checked);
-                    Assert.Equal("1", Ask("STAT?"));
+                    Assert.Equal("1", Ui.Query("STAT?"));
                     Ui.Messages(() => monitor.Checked = false, DialogResult.OK);
-                    Pump(() => !C<bool>(s, "flag_sampling"));
+                    Ui.Until(() => !C<bool>(s, "flag_sampling"));
                     Assert.Single(C<List<Test_data>>(s, "_list_test_data"));
                     Assert.False(C<System.Windows.Forms.Timer>(s, "timer1").Enabled);
                 });
@@ -445,9 +427,9 @@ namespace AppForBT5525.Tests
                     Settings.Default.CmdMoni = "ON";
                     Settings.Default.AutoDataOut = "ON,TYPE2";
                     C<ToolStripMenuItem>(s, "ExitToolStripMenuItem").PerformClick();
-                    Assert.Equal("127", Ask("MEAS:VAL?"));
-                    Assert.Equal("ON", Ask("SYST:COMM:MONI?"));
-                    Assert.Equal("ON,TYPE2", Ask("SYST:COMM:DATA?"));
+                    Assert.Equal("127", Ui.Query("MEAS:VAL?"));
+                    Assert.Equal("ON", Ui.Query("SYST:COMM:MONI?"));
+                    Assert.Equal("ON,TYPE2", Ui.Query("SYST:COMM:DATA?"));
                 });
             }
         }

@@ -1,9 +1,7 @@
 using System;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using AppForBT5525.Properties;
 using Xunit;
@@ -15,13 +13,6 @@ namespace AppForBT5525.Tests
     {
         static T C<T>(Form f, string name) => Ui.Get<T>(f, name);
 
-        /// <summary>A query over the program's own link.</summary>
-        static string Q(string query)
-        {
-            Command_BT5525.GetCommand(out string reply, query);
-            return reply;
-        }
-
         /// <summary>Lines run on the stand-in directly (no link needed).</summary>
         static string Dev(Bench bench, params string[] lines)
         {
@@ -29,13 +20,6 @@ namespace AppForBT5525.Tests
             string reply = null;
             foreach (var line in lines) reply = (string)Ui.Call(instrument, "Execute", line);
             return reply;
-        }
-
-        static void Until(Func<bool> done, int ms = 10000)
-        {
-            var sw = Stopwatch.StartNew();
-            while (!done() && sw.ElapsedMilliseconds < ms) { Application.DoEvents(); Thread.Sleep(20); }
-            Assert.True(done());
         }
 
         /// <summary>Answers Mono's file dialog (a Form): the path in its name box, then Save/Open.</summary>
@@ -139,13 +123,13 @@ namespace AppForBT5525.Tests
                     });
                     Assert.Empty(texts);
                     Assert.Equal(new[] { "150", "2000M", "10", "4", "3.500", "0.250", "FAILSTOP", "END", "3" },
-                        new[] { "VOLT?", "RANG?", "SPE?", "MEAS:DEL?", "TIM?", "DEL?", "COMP:MODE?", "COMP:BEEP?", "COMP:BEEP:TONE?" }.Select(Q));
-                    Assert.Equal("20.00E+06,5.000E+06", Q("COMP:LIM?"));
+                        new[] { "VOLT?", "RANG?", "SPE?", "MEAS:DEL?", "TIM?", "DEL?", "COMP:MODE?", "COMP:BEEP?", "COMP:BEEP:TONE?" }.Select(Ui.Query));
+                    Assert.Equal("20.00E+06,5.000E+06", Ui.Query("COMP:LIM?"));
                     Assert.Equal(new[] { "ON", "12.5E-09", "ON", "2.5", "ON", "3.5", "ON", "7.5", "ON", "ON", "4.20E-03", "0.500", "50.0E-09" },
                         new[] { "CONT?", "CONT:CAP:THR?", "BDD:CC:V?", "BDD:CC:V:THR?", "BDD:CV:V?", "BDD:CV:V:THR?", "BDD:CV:I?",
-                            "BDD:CV:I:THR?", "BDD:STOP?", "COMP:BDD?", "CHAR:LIM?", "CHAR:TIME?", "CHAR:CAP?" }.Select(Q));
+                            "BDD:CV:I:THR?", "BDD:STOP?", "COMP:BDD?", "CHAR:LIM?", "CHAR:TIME?", "CHAR:CAP?" }.Select(Ui.Query));
                     Assert.Empty(Ui.Messages(() => C<ComboBox>(s, "Cbx_currentlimit").SelectedIndex = 1));
-                    Assert.Equal("ON", Q("CHAR:LIM:AUTO?"));
+                    Assert.Equal("ON", Ui.Query("CHAR:LIM:AUTO?"));
                     C<TabControl>(s, "Tab_set").SelectedTab = C<TabPage>(s, "tabPage_MEAS2");
                     Assert.True(C<NumericUpDown>(s, "Nud_chargetime").Visible);
                 });
@@ -169,14 +153,14 @@ namespace AppForBT5525.Tests
                         C<Button>(s, "Btn_comp_set").PerformClick();
                     });
                     Assert.Equal(new[] { Resources.ErrSetComp }, texts);
-                    Assert.Equal("OFF,OFF", Q("COMP:LIM?"));
+                    Assert.Equal("OFF,OFF", Ui.Query("COMP:LIM?"));
                     Assert.Equal("OFF", C<ComboBox>(s, "Cbx_comp_upper").Text);
 
                     // A passcode the instrument refuses (execution error): the old one reads back.
                     C<TextBox>(s, "Tbx_keylockpasscode_set").Text = "ab-1";
                     texts = Ui.Messages(() => C<ComboBox>(s, "Cbx_keylockpasscode_set").SelectedIndex = 1);
                     Assert.Equal(new[] { Resources.ErrSetkeylock }, texts);
-                    Assert.Equal("OFF,\"\"", Q("SYST:KLOC:PASS?"));
+                    Assert.Equal("OFF,\"\"", Ui.Query("SYST:KLOC:PASS?"));
 
                     // A charge time the instrument rounds reads back different.
                     texts = Ui.Messages(() => C<NumericUpDown>(s, "Nud_chargetime").Value = 0.0015m);
@@ -206,7 +190,7 @@ namespace AppForBT5525.Tests
                     Assert.Empty(texts);
                     Assert.Equal(35, C<NumericUpDown>(s, "Nud_contrast").Value);
                     Assert.Equal(new[] { "OFF", "35", "0", "50", "ON", "38400" },
-                        new[] { "KEY:BEEP?", "DISP:CONT?", "DISP:BACK?", "SYST:LFR?", "SYST:KLOC?", "SYST:COMM:RS232C:SPE?" }.Select(Q));
+                        new[] { "KEY:BEEP?", "DISP:CONT?", "DISP:BACK?", "SYST:LFR?", "SYST:KLOC?", "SYST:COMM:RS232C:SPE?" }.Select(Ui.Query));
                     Assert.Equal(2, Settings.Default.RS_speed);
 
                     // Form_Passcode: a bad passcode is refused and the dialog stays; a good one is sent.
@@ -226,15 +210,15 @@ namespace AppForBT5525.Tests
                         }
                     });
                     Assert.Equal(new[] { Resources.ErrSetkeylockPass }, shown);
-                    Assert.Equal("ON,\"ab12\"", Q("SYST:KLOC:PASS?"));
+                    Assert.Equal("ON,\"ab12\"", Ui.Query("SYST:KLOC:PASS?"));
                     Assert.Equal("ab12", C<TextBox>(s, "Tbx_keylockpasscode_set").Text);
 
                     // Reset: Cancel keeps everything, OK resets and re-reads every setting.
                     C<NumericUpDown>(s, "Nud_voltage").Value = 300;
                     Assert.Equal(new[] { Resources.InfoResetCheck }, Ui.Messages(() => C<Button>(s, "Btn_reset").PerformClick(), DialogResult.Cancel));
-                    Assert.Equal("300", Q("VOLT?"));
+                    Assert.Equal("300", Ui.Query("VOLT?"));
                     Assert.Equal(new[] { Resources.InfoResetCheck }, Ui.Messages(() => C<Button>(s, "Btn_reset").PerformClick()));
-                    Assert.Equal("25", Q("VOLT?"));
+                    Assert.Equal("25", Ui.Query("VOLT?"));
                     Assert.Equal(25, C<NumericUpDown>(s, "Nud_voltage").Value);
                 });
             }
@@ -309,17 +293,17 @@ namespace AppForBT5525.Tests
                     });
                     Assert.Equal(new[] { Resources.ErrPanelName }, texts);
                     Assert.Equal("02 NEW_1", panel.Text);
-                    Assert.Equal("2,\"NEW_1\"", Q("PAN:NAME?2"));
+                    Assert.Equal("2,\"NEW_1\"", Ui.Query("PAN:NAME?2"));
 
                     C<NumericUpDown>(s, "Nud_voltage").Value = 200;
                     Assert.Equal(new[] { Resources.InfoLoadCheck }, Ui.Messages(() => load.PerformClick()));
                     Assert.Equal(25, C<NumericUpDown>(s, "Nud_voltage").Value);
-                    Assert.Equal("25", Q("VOLT?"));
+                    Assert.Equal("25", Ui.Query("VOLT?"));
 
                     C<TabControl>(s, "Tab_set").SelectedTab = C<TabPage>(s, "tabPage_PANEL");
                     Assert.Equal(new[] { Resources.InfoClearCheck }, Ui.Messages(() => C<Button>(s, "Btn_panel_clear").PerformClick()));
                     Assert.Equal("02 ----------", panel.Text);
-                    Assert.Equal("0", Q("PAN:SAV?2"));
+                    Assert.Equal("0", Ui.Query("PAN:SAV?2"));
                 });
             }
         }
@@ -335,18 +319,18 @@ namespace AppForBT5525.Tests
                     Settings.Default.StartCheck = true;
                     Assert.Equal(new[] { Resources.InfoStartCheck + "\r\n" + Resources.InfoHighVoltCheck },
                         Ui.Messages(() => start.PerformClick(), DialogResult.Cancel));
-                    Assert.Equal("0", Q("STAT?"));
+                    Assert.Equal("0", Ui.Query("STAT?"));
 
                     C<ComboBox>(s, "Cbx_comp_upper").SelectedIndex = 1;
                     C<NumericUpDown>(s, "Nud_comp_upper").Value = 50;
                     C<Button>(s, "Btn_comp_set").PerformClick();
                     Ui.Messages(() => start.PerformClick());
-                    Until(() => C<Label>(s, "Lbl_status").Text == Resources.StatusMeasure && C<Label>(s, "Lbl_moni_v").Text != "-");
+                    Ui.Until(() => C<Label>(s, "Lbl_status").Text == Resources.StatusMeasure && C<Label>(s, "Lbl_moni_v").Text != "-");
                     Assert.NotEqual("----", C<Label>(s, "Lbl_range_moni").Text);
-                    Until(() => C<Label>(s, "Lbl_timer_moni").Text != "0.000");
+                    Ui.Until(() => C<Label>(s, "Lbl_timer_moni").Text != "0.000");
 
                     Ui.Call(s, "Form_Main_KeyDown", s, new KeyEventArgs(Keys.F4));
-                    Until(() => C<Label>(s, "Lbl_status").Text == Resources.StatusStop && start.Enabled);
+                    Ui.Until(() => C<Label>(s, "Lbl_status").Text == Resources.StatusStop && start.Enabled);
                     var grid = C<DataGridView>(s, "Dgv_measure");
                     Assert.Equal("1", grid[0, 0].Value);
                     Assert.Equal("100E+06", grid[4, 0].Value);
@@ -358,9 +342,9 @@ namespace AppForBT5525.Tests
                     C<CheckBox>(s, "Cbx_interval").Checked = true;
                     C<NumericUpDown>(s, "Nud_interval_time").Value = 1;
                     Ui.Call(s, "Form_Main_KeyDown", s, new KeyEventArgs(Keys.F5));
-                    Until(() => Ui.Get<int>(s, "meas_count") >= 3);
+                    Ui.Until(() => Ui.Get<int>(s, "meas_count") >= 3);
                     C<EllipseButoon>(s, "EBt_stop").PerformClick();
-                    Until(() => start.Enabled);
+                    Ui.Until(() => start.Enabled);
                     Assert.Equal("3", grid[0, 2].Value);
                 });
             }
@@ -376,9 +360,9 @@ namespace AppForBT5525.Tests
                 {
                     var start = C<EllipseButoon>(s, "EBt_start");
                     start.PerformClick();
-                    Until(() => C<Label>(s, "Lbl_status").Text == Resources.StatusMeasure);
+                    Ui.Until(() => C<Label>(s, "Lbl_status").Text == Resources.StatusMeasure);
                     C<EllipseButoon>(s, "EBt_stop").PerformClick();
-                    Until(() => start.Enabled);
+                    Ui.Until(() => start.Enabled);
 
                     Settings.Default.SetGeneralListSeparator = "semicolon";
                     Ui.Run(() => C<Button>(s, "Btn_save").PerformClick(), f => AnswerFile(f, path));
@@ -437,7 +421,7 @@ namespace AppForBT5525.Tests
                         r.Close();
                     }, path);
                     Assert.Equal(new[] { Resources.InfoRestoreCheck, Resources.InfoRestoreEnd }, texts);
-                    Assert.Equal("25", Q("VOLT?"));
+                    Assert.Equal("25", Ui.Query("VOLT?"));
                     Assert.Equal(25, C<NumericUpDown>(s, "Nud_voltage").Value);
 
                     Dialog<Form_Option>(() => s.OptionToolStripMenuItem.PerformClick(), o =>

@@ -31,6 +31,25 @@ namespace AppForBT5525.Tests
             return type.GetMethod(method, All).Invoke(owner is Type ? null : owner, args);
         }
 
+        /// <summary>Pumps the message loop until <paramref name="done"/> holds.</summary>
+        public static void Until(Func<bool> done, int ms = 15000)
+        {
+            var end = DateTime.Now.AddMilliseconds(ms);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            Assert.True(done(), "timed out");
+        }
+
+        /// <summary>A query over the program's own link.</summary>
+        public static string Query(string query)
+        {
+            Command_BT5525.GetCommand(out string reply, query);
+            return reply;
+        }
+
         /// <summary>Text of a message box form (Mono keeps it in a private field).</summary>
         public static string MessageText(Form box)
         {
