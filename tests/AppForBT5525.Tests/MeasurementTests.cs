@@ -83,6 +83,31 @@ namespace AppForBT5525.Tests
         }
 
         [Fact]
+        public void ComboBoxesListTheValuesTheirSettersMap()
+        {
+            using (var bench = new Bench())
+            {
+                bench.Open<Form_Main>(s =>
+                {
+                    void Lists(string combo, params string[] items) => Assert.Equal(items, C<ComboBox>(s, combo).Items.Cast<string>());
+                    Lists("Cbx_range", "AUTO", "2M", "20M", "200M", "2000M");
+                    Lists("Cbx_compdelay", "AUTO", "MANUAL");
+                    Lists("Cbx_compmode", "CONTINUE", "PASS STOP", "FAIL STOP");
+                    Lists("Cbx_compbeep", "OFF", "PASS", "FAIL", "END");
+                    Lists("Cbx_compbeep_tone", "TONE1", "TONE2", "TONE3");
+                    foreach (var onOff in new[] { "Cbx_timer", "Cbx_contactcheck", "Cbx_bdd_ccv", "Cbx_bdd_cvv", "Cbx_bdd_cvi", "Cbx_bddstop", "Cbx_bddcomp", "Cbx_keyclick", "Cbx_comp_upper", "Cbx_comp_lower" })
+                        Lists(onOff, "OFF", "ON");
+                    Lists("Cbx_currentlimit", "MANUAL", "AUTO");
+                    Lists("Cbx_dutcapacity", "MANUAL", "AUTO");
+                    Lists("Cbx_keylock", "UNLOCK", "LOCK");
+                    Lists("Cbx_backlight", "OFF", "1", "2", "3");
+                    Lists("Cbx_powerfreq", "AUTO", "50", "60");
+                    Lists("Cbx_rs232c_speed", "9600", "19200", "38400", "57600");
+                }, connect: false);
+            }
+        }
+
+        [Fact]
         public void EachMeasurementSettingReachesTheInstrument()
         {
             using (var bench = new Bench())
