@@ -196,8 +196,8 @@ namespace BT5525Sim
             Running = false;
         }
 
-        /// <summary>Voltage and current at t while the test runs, breakdown included.</summary>
-        private double Live(double t, out double i)
+        /// <summary>Voltage and current at t while the test runs, breakdown included if asked.</summary>
+        private double Live(double t, out double i, bool breakdown = true)
         {
             double v;
             if (ContactFail)
@@ -216,7 +216,7 @@ namespace BT5525Sim
                 v = Volt;
                 i = Volt / Res;
             }
-            if (BreakdownMs.HasValue && t >= BreakdownMs.Value && t % BreakdownMs.Value < BreakdownWidthMs)
+            if (breakdown && BreakdownMs.HasValue && t >= BreakdownMs.Value && t % BreakdownMs.Value < BreakdownWidthMs)
             {
                 v *= 1 - BreakdownDip;
                 i = Math.Min(LimitA, i * BreakdownGain);
@@ -255,7 +255,8 @@ namespace BT5525Sim
                 r.Status = ContactFail ? 14 : 1;
                 return r;
             }
-            double v = Live(t, out double i);
+            // The reading integrates over its measuring time: a 1 ms breakdown does not show in it.
+            double v = Live(t, out double i, false);
             r.Ohm = v / i;
             int top = Volt >= 100 ? 3 : 2;
             int k = Array.IndexOf(Ranges, FixedRange);
