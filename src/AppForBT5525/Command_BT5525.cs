@@ -1078,7 +1078,7 @@ namespace AppForBT5525
             var ret = Program.form_Interface.SendQueryMsg("SYST:COMM:LAN:CONT?", 1000, true, true);
             if (ret == true)
             {
-                rcvMsg = Program.form_Interface.rcvMsg.Replace(" ", "");
+                rcvMsg = Program.form_Interface.rcvMsg.Replace(" ", "").Trim('"');
                 return ret;
             }
             else
@@ -1092,7 +1092,7 @@ namespace AppForBT5525
             var ret = Program.form_Interface.SendQueryMsg("SYST:COMM:LAN:CONT:PREP?", 1000, true, true);
             if (ret == true)
             {
-                rcvMsg = Program.form_Interface.rcvMsg.Replace(" ", "");
+                rcvMsg = Program.form_Interface.rcvMsg.Replace(" ", "").Trim('"');
                 return ret;
             }
             else

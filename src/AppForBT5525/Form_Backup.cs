@@ -205,7 +205,7 @@ namespace AppForBT5525
             // .NET 6 has no shift_jis without the code-pages provider, so GetEncoding would throw
             // here.
             Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
-            System.IO.StreamWriter fp = new System.IO.StreamWriter(filename, false, Encoding.GetEncoding("shift_jis"));
+            using System.IO.StreamWriter fp = new System.IO.StreamWriter(filename, false, Encoding.GetEncoding("shift_jis"));
 
             // The identity reply goes on a '#' line, like the section headers.
             fp.Write("#");

@@ -640,8 +640,9 @@ namespace AppForBT5525
                 if (value == response)
                 {
                     result = true;
-                    // A fixed range writes slot 2, while AUTO writes slot 1. Get_range keeps both
-                    // slots in step.
+                    // A fixed range turns auto range off, so slot 1 becomes HOLD and slot 2 takes
+                    // the range, as Get_range stores them.
+                    _paramSetting.Range[1] = "HOLD";
                     _paramSetting.Range[2] = response;
                 }
             }
@@ -1188,26 +1189,30 @@ namespace AppForBT5525
             
         }
 
+        // The two fonts of the detection mode combos, shared so that a change makes none.
+        private static readonly Font font_bdd_on = new Font("Meiryo UI", 9F, FontStyle.Bold);
+        private static readonly Font font_bdd_off = new Font("Meiryo UI", 9F, FontStyle.Regular);
+
         // BDD Grid:CCモード On/Off切り替え
         private void Cbx_bdd_ccv_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (isOpen) Set_bdd("CC:V");
             // Bold marks a mode that is enabled, meaning any selection other than index 0 (OFF).
-            Cbx_bdd_ccv.Font = Cbx_bdd_ccv.SelectedIndex != 0 ? new System.Drawing.Font("Meiryo UI", 9F, System.Drawing.FontStyle.Bold) : new System.Drawing.Font("Meiryo UI", 9F, System.Drawing.FontStyle.Regular);
+            Cbx_bdd_ccv.Font = Cbx_bdd_ccv.SelectedIndex != 0 ? font_bdd_on : font_bdd_off;
         }
 
         // BDD Grid:CVモード(V) On/Off切り替え
         private void Cbx_bdd_cvv_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (isOpen) Set_bdd("CV:V");
-            Cbx_bdd_cvv.Font = Cbx_bdd_cvv.SelectedIndex != 0 ? new System.Drawing.Font("Meiryo UI", 9F, System.Drawing.FontStyle.Bold) : new System.Drawing.Font("Meiryo UI", 9F, System.Drawing.FontStyle.Regular);
+            Cbx_bdd_cvv.Font = Cbx_bdd_cvv.SelectedIndex != 0 ? font_bdd_on : font_bdd_off;
         }
 
         // BDD Grid:CVモード(I) On/Off切り替え
         private void Cbx_bdd_cvi_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (isOpen) Set_bdd("CV:I");
-            Cbx_bdd_cvi.Font = Cbx_bdd_cvi.SelectedIndex != 0 ? new System.Drawing.Font("Meiryo UI", 9F, System.Drawing.FontStyle.Bold) : new System.Drawing.Font("Meiryo UI", 9F, System.Drawing.FontStyle.Regular);
+            Cbx_bdd_cvi.Font = Cbx_bdd_cvi.SelectedIndex != 0 ? font_bdd_on : font_bdd_off;
         }
 
         // BDD Grid:CCモード検出スレッショルド変更

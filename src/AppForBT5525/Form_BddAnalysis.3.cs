@@ -856,8 +856,9 @@ namespace AppForBT5525
             }
             else
             {
-                // While a measurement runs, unchecking asks first. Cancel re-checks the box. OK
-                // stops the measurement but leaves the status timer running.
+                // While a measurement runs, unchecking asks first. Cancel re-checks the box without
+                // running this handler again. OK stops the measurement but leaves the status timer
+                // running.
                 if (flag_app_status > 0)
                 {
                     DialogResult result = MessageBox.Show("Stop TEST and stop BT5525 status monitoring?\r\n",
@@ -867,7 +868,9 @@ namespace AppForBT5525
                         MessageBoxDefaultButton.Button2);
                     if(result == DialogResult.Cancel)
                     {
+                        Cbx_monitor_test.CheckedChanged -= Cbx_monitor_test_CheckedChanged;
                         ((CheckBox)sender).Checked = true;
+                        Cbx_monitor_test.CheckedChanged += Cbx_monitor_test_CheckedChanged;
                         return;
                     }
                     Command_BT5525.CmdMeasureStop();

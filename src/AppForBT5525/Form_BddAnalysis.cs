@@ -562,7 +562,7 @@ namespace AppForBT5525
             plt2.YAxis.Label("I monitor [A]");
             plt2.YAxis.Color(System.Drawing.Color.DarkOrange);
             plt2.YAxis.TickLabelFormat(yTickFormat1);
-            plt2.SetOuterViewLimits(xMin: double.NegativeInfinity, xMax: double.PositiveInfinity, yMin: 0, yMax: double.PositiveInfinity, yAxisIndex: 1);
+            plt2.SetOuterViewLimits(xMin: double.NegativeInfinity, xMax: double.PositiveInfinity, yMin: 0, yMax: double.PositiveInfinity);
             pointList_Imoni.XAxisIndex = 0;
             pointList_Imoni.YAxisIndex = 0;
             pointList_Imoni.Color = System.Drawing.Color.DarkOrange;

@@ -250,7 +250,7 @@ namespace AppForBT5525
       //Cbx_command
       //
       this.Cbx_command.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
-      this.Cbx_command.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.CustomSource;
+      this.Cbx_command.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
       this.Cbx_command.Font = new System.Drawing.Font("Consolas", 9.0F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
       this.Cbx_command.FormattingEnabled = true;
       this.Cbx_command.Items.AddRange(new object[] {

@@ -875,13 +875,13 @@ namespace AppForBT5525
             if (ret_str == "OFF")
             {
                 Cbx_currentlimit.SelectedIndex = 0;
-                Nud_currentlimit.Enabled = true;
+                if (!Properties.Settings.Default.SettingLock) { Nud_currentlimit.Enabled = true; }
 
             }
             else
             {
                 Cbx_currentlimit.SelectedIndex = 1;
-                if (!Properties.Settings.Default.SettingLock) { Nud_currentlimit.Enabled = false; }
+                Nud_currentlimit.Enabled = false;
             }
             Refresh_CurrLim_Btns();
 
@@ -1022,13 +1022,13 @@ namespace AppForBT5525
             if (ret_str == "OFF")
             {
                 Cbx_dutcapacity.SelectedIndex = 0;
-                Nud_dutcapacity.Enabled = true;
+                if (!Properties.Settings.Default.SettingLock) { Nud_dutcapacity.Enabled = true; }
 
             }
             else
             {
                 Cbx_dutcapacity.SelectedIndex = 1;
-                if (!Properties.Settings.Default.SettingLock) { Nud_dutcapacity.Enabled = false; }
+                Nud_dutcapacity.Enabled = false;
             }
 
             TryParse.StringToValue(ret_str_ma, out decimal read_val);

@@ -590,8 +590,8 @@ namespace AppForBT5525
                 bflag = false;
                 MessageBox.Show("Port:\r\n" + Resources.ChangeErr);
                 Command_BT5525.GetLanPort(out backupString);
-                // This shows the pending port that was read back, not the active port fetched just
-                // before it.
+                // The box goes back to the active port.
+                TryParse.StringToValue(backupString, out tempTCPPort);
                 Nud_tcpport.Value = tempTCPPort;
             }
 

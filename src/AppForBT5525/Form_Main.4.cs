@@ -94,7 +94,7 @@ namespace AppForBT5525
         private void Timer1_Tick(object sender, EventArgs e)
         {
             // Guards against a tick starting while the previous one is still talking to the
-            // instrument. flag_timer1 is cleared at the end of a normal pass.
+            // instrument. flag_timer1 is cleared on every way out of a pass.
             if (flag_timer1 == true)
             {
                 return;
@@ -137,6 +137,7 @@ namespace AppForBT5525
 
                 if (result == -1)
                 {
+                    flag_timer1 = false;
                     return;
                 }
             }

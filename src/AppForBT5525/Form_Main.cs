@@ -260,6 +260,7 @@ namespace AppForBT5525
             else
             {
                 Text = Properties.Resources.InfoNotConnected;
+                Nud_interval_time.Value = Properties.Settings.Default.Updateinterval;
                 isOpen = false;
             }
             ActiveControl = EBt_start;

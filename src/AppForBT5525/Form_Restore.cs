@@ -93,12 +93,12 @@ namespace AppForBT5525
 			// On .NET 6 the code-page provider must be registered before shift_jis can be
 			// requested.
 			Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
-			StreamReader reader = new StreamReader(this.Tbx_filename.Text, Encoding.GetEncoding("shift_jis"));
-			buf = reader.ReadLine();
+			using StreamReader reader = new StreamReader(this.Tbx_filename.Text, Encoding.GetEncoding("shift_jis"));
+			buf = reader.ReadLine() ?? "";
 			str = buf.Split(',');
 			// The first line must read "#BRILAVEL,BT5525". Otherwise no command is sent and only
 			// an error is shown.
-			if ((str[0] == "#BRILAVEL") && (str[1] == "BT5525"))
+			if ((str.Length > 1) && (str[0] == "#BRILAVEL") && (str[1] == "BT5525"))
 			{
 				//panel() clear
 				if (this.Cbx_panel.Checked)

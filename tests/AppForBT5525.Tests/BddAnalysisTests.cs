@@ -389,9 +389,12 @@ namespace AppForBT5525.Tests
                     Ui.Until(() => C<bool>(s, "flag_sampling"));
                     Assert.Equal(Resources.StatusMeasure, C<Label>(s, "Lbl_status").Text);
 
-                    // unticking while a test runs asks first; Cancel keeps monitoring
+                    // unticking while a test runs asks first; Cancel keeps monitoring and reads
+                    // no setting again (that would reset the data output mid-test)
+                    Command_BT5525.SetCommand("MEAS:VAL 127");
                     Assert.Single(Ui.Messages(() => monitor.Checked = false, DialogResult.Cancel));
                     Assert.True(monitor.Checked);
+                    Assert.Equal("127", Ui.Query("MEAS:VAL?"));
                     Assert.Equal("1", Ui.Query("STAT?"));
                     Ui.Messages(() => monitor.Checked = false, DialogResult.OK);
                     Ui.Until(() => !C<bool>(s, "flag_sampling"));

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using AppForBT5525.Properties;
 using Xunit;
@@ -371,7 +372,35 @@ namespace AppForBT5525.Tests
                     C<EllipseButoon>(s, "EBt_stop").PerformClick();
                     Ui.Until(() => start.Enabled);
                     Assert.Equal("3", grid[0, 2].Value);
+
+                    // A status query that fails ends the test on screen; the next test still
+                    // shows its progress.
+                    C<CheckBox>(s, "Cbx_interval").Checked = false;
+                    var link = Ui.Get<object>(typeof(Form_Interface), "intf");
+                    Ui.Call(link, "CloseInterface");
+                    var lan = new StatusFailsOnce();
+                    Assert.True(lan.OpenInterface("127.0.0.1", bench.Sim.Port.ToString()));
+                    link.GetType().GetField("intf", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(link, lan);
+                    start.PerformClick();
+                    Ui.Until(() => start.Enabled);
+                    start.PerformClick();
+                    Ui.Until(() => C<Label>(s, "Lbl_status").Text == Resources.StatusMeasure);
+                    C<EllipseButoon>(s, "EBt_stop").PerformClick();
+                    Ui.Until(() => start.Enabled);
                 });
+            }
+        }
+
+        /// <summary>The program's LAN link, whose first status query fails.</summary>
+        sealed class StatusFailsOnce : Communication.LAN
+        {
+            bool failed;
+
+            protected override bool SendMsg(string strMsg)
+            {
+                if (strMsg != "STAT?" || failed) return base.SendMsg(strMsg);
+                failed = true;
+                return false;
             }
         }
 
