@@ -209,13 +209,12 @@ namespace Communication
                 // 指定サンプリング回数分の改行を受けるまで繰り返す
                 while ( cnt < sampNum)
                 {
-                    // Read blocks until a byte arrives, so the timeout test below runs only after
-                    // each byte. If the instrument goes silent, the wait can be longer than the
-                    // timeout.
-                    LanSocket.GetStream().Read(RecvBufStr, 0, READ_SIZE);
+                    // Only bytes already received are read, so the timeout test below runs on every
+                    // pass, also when the instrument goes silent or closes the connection.
+                    int read = LanSocket.GetStream().DataAvailable ? LanSocket.GetStream().Read(RecvBufStr, 0, READ_SIZE) : 0;
 
                     // 改行コードを受信した回数を数える
-                    for (int i = 0; i < READ_SIZE; ++i)
+                    for (int i = 0; i < read; ++i)
                     {
                         if (System.Convert.ToChar(RecvBufStr[i]) == '\n')
                         {

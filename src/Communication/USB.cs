@@ -195,11 +195,12 @@ namespace Communication
 
                 // 受信タイムアウト時間計測開始
                 sw.Start();
+                serialPort!.ReadTimeout = (int)timeout;
                 //　受信完了(sampNum行を受信)/タイムアウト検出、何れかまでループ継続
                 while (cnt < sampNum)
                 {
-                    // ReadLine blocks using the port's ReadTimeout, which is infinite by default,
-                    // and it strips the NewLine. Lines are joined with no separator, for example
+                    // ReadLine waits up to the timeout for a line, else it throws, and it strips
+                    // the NewLine. Lines are joined with no separator, for example
                     // "1.0" and "2.0" become "1.02.0".
                     msgBuf += serialPort!.ReadLine();
                     cnt++;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using AppForBT5525.Properties;
 using BT5525Sim;
@@ -167,6 +168,28 @@ namespace AppForBT5525.Tests
                     Assert.Equal(15.0, bdd[0].Time, 1);
                     Assert.Equal(30.0, bdd[2].Time, 1);
                 });
+            }
+        }
+
+        [Fact]
+        public void MonitorRecordReadEndsWhenTheInstrumentFallsSilentOrHangsUp()
+        {
+            using (var bench = NewBench())
+            {
+                var link = Ui.Get<object>(typeof(Form_Interface), "intf");
+                bench.Main.SetInterface();
+                Assert.True((bool)Ui.Call(link, "OpenInterface"));
+                // two lines asked, one sent: the read ends at its timeout
+                var silent = Task.Run(() => bench.Main.SendQueryMsg_all("*IDN?", 2, 500));
+                Assert.True(silent.Wait(5000), "the read hangs");
+                Assert.False(silent.Result);
+                // the instrument hangs up during the read: no line is counted twice
+                var hangup = Task.Run(() => bench.Main.SendQueryMsg_all("*IDN?", 2, 1000));
+                System.Threading.Thread.Sleep(300);
+                bench.Sim.Stop();
+                Assert.True(hangup.Wait(5000), "the read hangs");
+                Assert.False(hangup.Result);
+                Ui.Call(link, "CloseInterface");
             }
         }
 
