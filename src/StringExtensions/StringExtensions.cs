@@ -24,12 +24,11 @@ namespace StringExtensions
         /// Value型の値をString型に変換
         /// </summary>
         /// <param name="val">Value型変数</param>
-        /// <param name="format">変換フォーマット<br/>Optional:"0"</param>
+        /// <param name="format">変換フォーマット<br/>Optional:"G"</param>
         /// <returns>変換された変数</returns>
-        public static string ValueToString(this DateTime val, string format = "0")
+        public static string ValueToString(this DateTime val, string format = "G")
         {
-            // The default "0" is a custom format, so a DateTime yields the literal text "0" and a
-            // caller must pass a real format string.
+            // The default "G" gives the general date and time, e.g. "12/14/2026 09:05:00".
             return val.ToString(format, System.Globalization.CultureInfo.InvariantCulture);
         }
 

@@ -167,6 +167,9 @@ namespace AppForBT5525.Tests
                     Assert.Equal("-", C<Label>(s, "Lbl_bdd_count_ccv").Text);
                     Assert.Equal(15.0, bdd[0].Time, 1);
                     Assert.Equal(30.0, bdd[2].Time, 1);
+                    // a row's date and time come from ValueToString, whose default is "G"
+                    var day = new DateTime(2026, 12, 14, 9, 5, 0);
+                    Assert.Equal("12/14/2026 09:05:00", StringExtensions.StringExtensions.ValueToString(day));
                 });
             }
         }
