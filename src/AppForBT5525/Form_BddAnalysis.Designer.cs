@@ -2,7 +2,7 @@ namespace AppForBT5525
 {
     partial class Form_BddAnalysis
     {
-        // Dispose(bool) is defined in Form_BddAnalysis.4.cs; the control fields are declared in
+        // Dispose(bool) is defined in Form_BddAnalysis.Measuring.cs; the control fields are declared in
         // Form_BddAnalysis.cs.
 
         #region Windows フォーム デザイナーで生成されたコード
