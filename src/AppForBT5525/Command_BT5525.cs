@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using static Communication.Communication;
 
 namespace AppForBT5525
 {
@@ -61,21 +62,21 @@ namespace AppForBT5525
 		//計測コマンド
 		public static bool CmdMeasureStart()
         {
-            bool ret = Program.form_Interface.SendQueryMsg("STAR", 1000, true, true);
+            bool ret = Program.form_Interface.SendQueryMsg("STAR", DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
 
         public static bool CmdMeasureStop()
         {
-            bool ret = Program.form_Interface.SendQueryMsg("STOP", 1000, true, true);
+            bool ret = Program.form_Interface.SendQueryMsg("STOP", DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
 
         public static bool CmdMeasureStatus(out string rcvMsg)
         {
-            bool ret = Program.form_Interface.SendQueryMsg("STAT?", 1000, true, true);
+            bool ret = Program.form_Interface.SendQueryMsg("STAT?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg;
@@ -93,7 +94,7 @@ namespace AppForBT5525
             // Measurement gets a 20000 ms timeout, far longer than any other query here. The reply
             // may come only after the measurement finishes, so shortening this could end reads
             // early.
-            bool ret = Program.form_Interface.SendQueryMsg("MEAS?", 20000, true, true);
+            bool ret = Program.form_Interface.SendQueryMsg("MEAS?", LONG_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg;
@@ -108,7 +109,7 @@ namespace AppForBT5525
 
         public static bool CmdMeasureClear()
         {
-            bool ret = Program.form_Interface.SendQueryMsg("MEAS:CLE", 1000, true, true);
+            bool ret = Program.form_Interface.SendQueryMsg("MEAS:CLE", DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
@@ -118,7 +119,7 @@ namespace AppForBT5525
 		//内部制御コマンド
 		public static bool CmdCLS() 
 		{
-			var ret = Program.form_Interface.SendQueryMsg("*CLS", 1000, true, true);
+			var ret = Program.form_Interface.SendQueryMsg("*CLS", DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
 		}
@@ -128,7 +129,7 @@ namespace AppForBT5525
 		/// </summary>
 		public static bool CmdIDN(out string rcvMsg, string CH = "")
 		{
-            bool ret = Program.form_Interface.SendQueryMsg("*IDN?", 1000, true, true);
+            bool ret = Program.form_Interface.SendQueryMsg("*IDN?", DEF_TIMEOUT, true, true);
 			if(ret == true)
 			{
 				rcvMsg = Program.form_Interface.rcvMsg;
@@ -148,7 +149,7 @@ namespace AppForBT5525
         {
             string str_cmd_o;
             str_cmd_o = "HEAD " + offon;
-            var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, 1000, true, true);
+            var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
@@ -159,13 +160,13 @@ namespace AppForBT5525
             string str_cmd_o = "VOLT " + volt;
             // The voltage set and query both send false as the third argument, unlike most other
             // settings.
-            var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, 1000, false, true);
+            var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, DEF_TIMEOUT, false, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
         public static bool GetVolt(out string rcvMsg)
         {
-            bool ret = Program.form_Interface.SendQueryMsg("VOLT?", 2000, false, true);
+            bool ret = Program.form_Interface.SendQueryMsg("VOLT?", DEF_TIMEOUT_VOLT, false, true);
             if (ret == true)
             {
                 // Spaces are removed from numeric replies so the caller can parse them directly.
@@ -183,14 +184,14 @@ namespace AppForBT5525
 		public static bool SetSpeed(string val)
 		{
 			string str_cmd_o = "SPE "+ val;
-			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, 1000, true, true);
+			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
 
             return ret;
         }
 		public static bool GetSpeed(out string rcvMsg)
 		{
-			bool ret = Program.form_Interface.SendQueryMsg("SPE?", 1000, true, true);
+			bool ret = Program.form_Interface.SendQueryMsg("SPE?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg.Replace(" ", "");
@@ -206,13 +207,13 @@ namespace AppForBT5525
 		public static bool SetRange(string mode)
 		{
 			string str_cmd_o = "RANG "+mode;
-			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, 1000, true, true);
+			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
         public static bool GetRange(out string rcvMsg)
         {
-            bool ret = Program.form_Interface.SendQueryMsg("RANG?", 1000, true, true);
+            bool ret = Program.form_Interface.SendQueryMsg("RANG?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg.Replace(" ", "");
@@ -229,13 +230,13 @@ namespace AppForBT5525
 		public static bool SetAutoRange(string offon)
 		{
 			string str_cmd_o = "RANG:AUTO "+offon;
-			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, 1000, true, true);
+			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
 		public static bool GetAutoRange(out string rcvMsg)
 		{
-			bool ret = Program.form_Interface.SendQueryMsg("RANG:AUTO?", 1000, true, true);
+			bool ret = Program.form_Interface.SendQueryMsg("RANG:AUTO?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg;
@@ -252,13 +253,13 @@ namespace AppForBT5525
 		public static bool SetTimer(string val)
 		{
 			string str_cmd_o = "TIM "+ val;
-			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, 1000, true, true);
+			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
 		public static bool GetTimer(out string rcvMsg)
 		{
-			bool ret = Program.form_Interface.SendQueryMsg("TIM?", 1000, true, true);
+			bool ret = Program.form_Interface.SendQueryMsg("TIM?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg.Replace(" ", "");
@@ -274,13 +275,13 @@ namespace AppForBT5525
 		public static bool SetDelay(string value)
 		{
 			string str_cmd_o = "DEL "+ value;
-			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, 1000, true, true);
+			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
         public static bool GetDelay(out string rcvMsg)
         {
-            bool ret = Program.form_Interface.SendQueryMsg("DEL?", 1000, true, true);
+            bool ret = Program.form_Interface.SendQueryMsg("DEL?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg.Replace(" ", "");
@@ -298,13 +299,13 @@ namespace AppForBT5525
 		public static bool SetCompMode(string mode)
 		{
 			string str_cmd_o = "COMP:MODE "+ mode;
-			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, 1000, true, true);
+			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
 		public static bool GetCompMode(out string rcvMsg)
 		{
-			bool ret = Program.form_Interface.SendQueryMsg("COMP:MODE?", 1000, true, true);
+			bool ret = Program.form_Interface.SendQueryMsg("COMP:MODE?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg;
@@ -320,13 +321,13 @@ namespace AppForBT5525
 		public static bool SetCompBeep(string mode)
 		{
 			string str_cmd_o = "COMP:BEEP "+ mode;
-			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, 1000, true, true);
+			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
 		public static bool GetCompBeep(out string rcvMsg)
 		{
-			bool ret = Program.form_Interface.SendQueryMsg("COMP:BEEP?", 1000, true, true);
+			bool ret = Program.form_Interface.SendQueryMsg("COMP:BEEP?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg;
@@ -342,13 +343,13 @@ namespace AppForBT5525
 		public static bool SetCompBeepTone(string mode)
 		{
 			string str_cmd_o = "COMP:BEEP:TONE "+ mode;
-			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, 1000, true, true);
+			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
 		public static bool GetCompBeepTone(out string rcvMsg)
 		{
-			bool ret = Program.form_Interface.SendQueryMsg("COMP:BEEP:TONE?", 1000, true, true);
+			bool ret = Program.form_Interface.SendQueryMsg("COMP:BEEP:TONE?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg;
@@ -365,13 +366,13 @@ namespace AppForBT5525
 		public static bool SetCompLimit(string val)
 		{
 			string str_cmd_o = "COMP:LIM "+ val;
-			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, 1000, true, true);
+			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
 		public static bool GetCompLimit(out string rcvMsg)
 		{
-			bool ret = Program.form_Interface.SendQueryMsg("COMP:LIM?", 1000, true, true);
+			bool ret = Program.form_Interface.SendQueryMsg("COMP:LIM?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg.Replace(" ", "");
@@ -388,13 +389,13 @@ namespace AppForBT5525
 		public static bool SetMeasDelay(string val)
 		{
 			string str_cmd_o = "MEAS:DEL "+ val;
-			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, 1000, true, true);
+			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
 		public static bool GetMeasDelay(out string rcvMsg)
 		{
-			bool ret = Program.form_Interface.SendQueryMsg("MEAS:DEL?", 1000, true, true);
+			bool ret = Program.form_Interface.SendQueryMsg("MEAS:DEL?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg.Replace(" ", "");
@@ -410,13 +411,13 @@ namespace AppForBT5525
 		public static bool SetCCheck(string onoff)
 		{
 			string str_cmd_o = "CONT "+ onoff;
-			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, 1000, true, true);
+			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
 		public static bool GetCCheck(out string rcvMsg)
 		{
-			bool ret = Program.form_Interface.SendQueryMsg("CONT?", 1000, true, true);
+			bool ret = Program.form_Interface.SendQueryMsg("CONT?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg;
@@ -432,14 +433,14 @@ namespace AppForBT5525
 		public static bool SetContCapThresh(string val)
 		{
 			string str_cmd_o = "CONT:CAP:THR "+ val;
-			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, 1000, true, true);
+			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
 
 		public static bool GetContCapThresh(out string rcvMsg)
 		{
-			bool ret = Program.form_Interface.SendQueryMsg("CONT:CAP:THR?", 1000, true, true);
+			bool ret = Program.form_Interface.SendQueryMsg("CONT:CAP:THR?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 // The reply is a number in scientific notation. Removing the literal text "E-09"
@@ -457,7 +458,7 @@ namespace AppForBT5525
 		//静電容量値
 		public static bool GetCCheckValue(out string rcvMsg)
 		{
-			bool ret = Program.form_Interface.SendQueryMsg("CONT:CAP?", 1000, true, true);
+			bool ret = Program.form_Interface.SendQueryMsg("CONT:CAP?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg.Replace(" ", "");
@@ -475,13 +476,13 @@ namespace AppForBT5525
             // The mode is inserted before the parameter. With the default it sends "BDD:CC:V ON".
             // The same mode must be passed to GetBdd to read back the same setting.
             string str_cmd_o = "BDD:"+ mode + " "+ onoff;
-            var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, 1000, true, true);
+            var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
 		public static bool GetBdd(out string rcvMsg, string mode = "CC:V")
 		{
-			bool ret = Program.form_Interface.SendQueryMsg("BDD:"+ mode + "?", 1000, true, true);
+			bool ret = Program.form_Interface.SendQueryMsg("BDD:"+ mode + "?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg;
@@ -498,14 +499,14 @@ namespace AppForBT5525
 		{
 			// This produces, for example, "BDD:CC:V:THR 5" with the default mode.
 			string str_cmd_o = "BDD:"+ mode + ":THR "+thr;
-			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, 1000, true, true);
+			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
 
 		public static bool GetBddThresh(out string rcvMsg, string mode = "CC:V")
 		{
-			bool ret = Program.form_Interface.SendQueryMsg("BDD:"+ mode + ":THR?", 1000, true, true);
+			bool ret = Program.form_Interface.SendQueryMsg("BDD:"+ mode + ":THR?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg.Replace(" ", "");
@@ -521,14 +522,14 @@ namespace AppForBT5525
 		public static bool SetBddStop(string onoff)
 		{
 			string str_cmd_o = "BDD:STOP "+ onoff;
-			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, 1000, true, true);
+			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
 
 		public static bool GetBddStop(out string rcvMsg)
 		{
-			bool ret = Program.form_Interface.SendQueryMsg("BDD:STOP?", 1000, true, true);
+			bool ret = Program.form_Interface.SendQueryMsg("BDD:STOP?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg;
@@ -544,14 +545,14 @@ namespace AppForBT5525
 		public static bool SetBddComp(string onoff)
 		{
 			string str_cmd_o = "COMP:BDD "+ onoff;
-			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, 1000, true, true);
+			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
 
 		public static bool GetBddComp(out string rcvMsg)
 		{
-			bool ret = Program.form_Interface.SendQueryMsg("COMP:BDD?", 1000, true, true);
+			bool ret = Program.form_Interface.SendQueryMsg("COMP:BDD?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg;
@@ -568,14 +569,14 @@ namespace AppForBT5525
 		public static bool SetCurrentLimit(string val)
 		{
 			string str_cmd_o = "CHAR:LIM "+ val;
-			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, 1000, true, true);
+			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
 
 		public static bool GetCurrentLimit(out string rcvMsg)
 		{
-			bool ret = Program.form_Interface.SendQueryMsg("CHAR:LIM?", 1000, true, true);
+			bool ret = Program.form_Interface.SendQueryMsg("CHAR:LIM?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 // Removing the literal text "E-03" leaves the mantissa in milliamperes. For
@@ -594,14 +595,14 @@ namespace AppForBT5525
 		public static bool SetCurrentLimitAuto(string onoff)
 		{
 			string str_cmd_o = "CHAR:LIM:AUTO "+onoff;
-			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, 1000, true, true);
+			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
 
 		public static bool GetCurrentLimitAuto(out string rcvMsg)
 		{
-			bool ret = Program.form_Interface.SendQueryMsg("CHAR:LIM:AUTO?", 1000, true, true);
+			bool ret = Program.form_Interface.SendQueryMsg("CHAR:LIM:AUTO?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg;
@@ -618,14 +619,14 @@ namespace AppForBT5525
 		public static bool SetChargeTime(string val)
 		{
 			string str_cmd_o = "CHAR:TIME "+ val;
-			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, 1000, true, true);
+			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
 
 		public static bool GetChargeTime(out string rcvMsg)
 		{
-			bool ret = Program.form_Interface.SendQueryMsg("CHAR:TIME?", 1000, true, true);
+			bool ret = Program.form_Interface.SendQueryMsg("CHAR:TIME?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg.Replace(" ", "");
@@ -642,14 +643,14 @@ namespace AppForBT5525
 		public static bool SetDutCapcity(string val)
 		{
 			string str_cmd_o = "CHAR:CAP "+ val;
-			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, 1000, true, true);
+			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
 
 		public static bool GetDutCapcity(out string rcvMsg)
 		{
-			bool ret = Program.form_Interface.SendQueryMsg("CHAR:CAP?", 1000, true, true);
+			bool ret = Program.form_Interface.SendQueryMsg("CHAR:CAP?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 // As in GetContCapThresh, only an "E-09" exponent is removed, which leaves
@@ -668,14 +669,14 @@ namespace AppForBT5525
 		public static bool SetDutCapcityAuto(string onoff)
 		{
 			string str_cmd_o = "CHAR:CAP:AUTO "+onoff;
-			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, 1000, true, true);
+			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
 
 		public static bool GetDutCapcityAuto(out string rcvMsg)
 		{
-			bool ret = Program.form_Interface.SendQueryMsg("CHAR:CAP:AUTO?", 1000, true, true);
+			bool ret = Program.form_Interface.SendQueryMsg("CHAR:CAP:AUTO?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg;
@@ -693,14 +694,14 @@ namespace AppForBT5525
 		public static bool SetKeyBeep(string onoff)
 		{
 			string str_cmd_o = "KEY:BEEP "+onoff;
-			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, 1000, true, true);
+			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
 
 		public static bool GetKeyBeep(out string rcvMsg)
 		{
-			bool ret = Program.form_Interface.SendQueryMsg("KEY:BEEP?", 1000, true, true);
+			bool ret = Program.form_Interface.SendQueryMsg("KEY:BEEP?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg;
@@ -721,14 +722,14 @@ namespace AppForBT5525
 			// This is the only set command written with a leading colon. Its query, GetKeylock,
 			// has no colon.
 			string str_cmd_o = ":SYST:KLOC "+onoff;
-			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, 1000, true, true);
+			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
 
 		public static bool GetKeylock(out string rcvMsg )
 		{
-			bool ret = Program.form_Interface.SendQueryMsg("SYST:KLOC?", 1000, true, true);
+			bool ret = Program.form_Interface.SendQueryMsg("SYST:KLOC?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg;
@@ -745,7 +746,7 @@ namespace AppForBT5525
 		public static bool SetKeylockPasscode(string onoff)
 		{
 			string str_cmd_o = "SYST:KLOC:PASS "+onoff;
-			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, 1000, true, true);
+			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
@@ -753,7 +754,7 @@ namespace AppForBT5525
         //キーロック機能：パスコード
         public static bool GetKeylockPasscode(out string rcvMsg)
 		{
-			bool ret = Program.form_Interface.SendQueryMsg("SYST:KLOC:PASS?", 1000, true, true);
+			bool ret = Program.form_Interface.SendQueryMsg("SYST:KLOC:PASS?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg;
@@ -770,14 +771,14 @@ namespace AppForBT5525
 		public static bool SetDispContrast(string mode)
 		{
 			string str_cmd_o = "DISP:CONT "+ mode;
-			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, 1000, true, true);
+			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
 
         public static bool GetDispContrast(out string rcvMsg)
         {
-            bool ret = Program.form_Interface.SendQueryMsg("DISP:CONT?", 1000, true, true);
+            bool ret = Program.form_Interface.SendQueryMsg("DISP:CONT?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg.Replace(" ","");
@@ -794,14 +795,14 @@ namespace AppForBT5525
 		public static bool SetDispBacklight(string mode)
 		{
 			string str_cmd_o = "DISP:BACK "+mode;
-			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, 1000, true, true);
+			var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
 
 		public static bool GetDispBacklight(out string rcvMsg)
 		{
-			bool ret = Program.form_Interface.SendQueryMsg("DISP:BACK?", 1000, true, true);
+			bool ret = Program.form_Interface.SendQueryMsg("DISP:BACK?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg;
@@ -819,14 +820,14 @@ namespace AppForBT5525
 		public static bool SetLFrequency(string Frequency)
         {
             string str_cmd = "SYST:LFR " + Frequency;
-            bool ret = Program.form_Interface.SendQueryMsg(str_cmd, 1000, true, true);
+            bool ret = Program.form_Interface.SendQueryMsg(str_cmd, DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
 
         public static bool GetLFrequency(out string rcvMsg)
         {
-            bool ret = Program.form_Interface.SendQueryMsg("SYST:LFR?", 1000, true, true);
+            bool ret = Program.form_Interface.SendQueryMsg("SYST:LFR?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg;
@@ -850,7 +851,7 @@ namespace AppForBT5525
 
         public static bool SystemReset()
         {
-            var ret = Program.form_Interface.SendQueryMsg("SYST:RES", 1000, true, true);
+            var ret = Program.form_Interface.SendQueryMsg("SYST:RES", DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
@@ -859,7 +860,7 @@ namespace AppForBT5525
         public static bool GetFPGAVersion(out string rcvMsg, string idn = "MAIN")
         {
             // The identifier follows a space. With the default, this sends ":SYSTem:FPGA? MAIN".
-            bool ret = Program.form_Interface.SendQueryMsg(":SYSTem:FPGA? " + idn, 1000, true, true);
+            bool ret = Program.form_Interface.SendQueryMsg(":SYSTem:FPGA? " + idn, DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg;
@@ -876,14 +877,14 @@ namespace AppForBT5525
         public static bool SetMeasValid(string str)
         {
             string str_cmd_o = "MEAS:VAL " + str;
-            var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, 1000, true, true);
+            var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
 
         public static bool GetMeasValid(out string rcvMsg)
         {
-            bool ret = Program.form_Interface.SendQueryMsg("MEAS:VAL?", 1000, true, true);
+            bool ret = Program.form_Interface.SendQueryMsg("MEAS:VAL?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg.Replace(" ", "");
@@ -899,7 +900,7 @@ namespace AppForBT5525
         //印加電圧測定
         public static bool GetVmoni(out string rcvMsg)
         {
-            bool ret = Program.form_Interface.SendQueryMsg("MEAS:MONI?", 1000, true, true);
+            bool ret = Program.form_Interface.SendQueryMsg("MEAS:MONI?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg.Replace(" ", "");
@@ -916,14 +917,14 @@ namespace AppForBT5525
         public static bool SetRs232cSpeed(string mode)
         {
             string str_cmd_o = "SYST:COMM:RS232C:SPEED " + mode;
-            var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, 1000, true, true);
+            var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
 
         public static bool GetRs232cSpeed(out string rcvMsg)
         {
-            bool ret = Program.form_Interface.SendQueryMsg("SYST:COMM:RS232C:SPEED?", 1000, true, true);
+            bool ret = Program.form_Interface.SendQueryMsg("SYST:COMM:RS232C:SPEED?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg.Replace(" ", "");
@@ -941,7 +942,7 @@ namespace AppForBT5525
         {
             address = address.Replace('.', ',');
             string str_cmd_o = "SYST:COMM:LAN:IPAD " + address; ;
-            var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, 1000, true, true);
+            var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
@@ -949,7 +950,7 @@ namespace AppForBT5525
         //コマンドポートのIPアドレスを読み出す
         public static bool GetIPAddress(out string rcvMsg)
         {
-            var ret = Program.form_Interface.SendQueryMsg("SYST:COMM:LAN:IPAD?", 1000, true, true);
+            var ret = Program.form_Interface.SendQueryMsg("SYST:COMM:LAN:IPAD?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg.Replace(',', '.');
@@ -967,7 +968,7 @@ namespace AppForBT5525
         /// </summary>
         public static bool GetIPAddressPrep(out string rcvMsg)
         {
-            var ret = Program.form_Interface.SendQueryMsg("SYST:COMM:LAN:IPAD:PREP?", 1000, true, true);
+            var ret = Program.form_Interface.SendQueryMsg("SYST:COMM:LAN:IPAD:PREP?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg.Replace(',', '.');
@@ -985,7 +986,7 @@ namespace AppForBT5525
             // The mask uses the same comma separation as SetIPAddress.
             address = address.Replace('.', ',');
             string str_cmd_o = "SYST:COMM:LAN:SMAS " + address;
-            var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, 1000, true, true);
+            var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
@@ -993,7 +994,7 @@ namespace AppForBT5525
         //コマンドポートのサブネットマスクを読み出す
         public static bool GetMask(out string rcvMsg)
         {
-            var ret = Program.form_Interface.SendQueryMsg("SYST:COMM:LAN:SMAS?", 1000, true, true);
+            var ret = Program.form_Interface.SendQueryMsg("SYST:COMM:LAN:SMAS?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg.Replace(',', '.');
@@ -1009,7 +1010,7 @@ namespace AppForBT5525
 
         public static bool GetMaskPrep(out string rcvMsg)
         {
-            var ret = Program.form_Interface.SendQueryMsg("SYST:COMM:LAN:SMAS:PREP?", 1000, true, true);
+            var ret = Program.form_Interface.SendQueryMsg("SYST:COMM:LAN:SMAS:PREP?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg.Replace(',', '.');
@@ -1028,7 +1029,7 @@ namespace AppForBT5525
             // The gateway uses the same comma separation as SetIPAddress.
             address = address.Replace('.', ',');
             string str_cmd_o = "SYST:COMM:LAN:GAT " + address;
-            var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, 1000, true, true);
+            var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
@@ -1036,7 +1037,7 @@ namespace AppForBT5525
         //コマンドポートのゲートウェイを読み出す
         public static bool GetGateway(out string rcvMsg)
         {
-            var ret = Program.form_Interface.SendQueryMsg("SYST:COMM:LAN:GAT?", 1000, true, true);
+            var ret = Program.form_Interface.SendQueryMsg("SYST:COMM:LAN:GAT?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg.Replace(',', '.');
@@ -1051,7 +1052,7 @@ namespace AppForBT5525
 
         public static bool GetGatewayPrep(out string rcvMsg)
         {
-            var ret = Program.form_Interface.SendQueryMsg("SYST:COMM:LAN:GAT:PREP?", 1000, true, true);
+            var ret = Program.form_Interface.SendQueryMsg("SYST:COMM:LAN:GAT:PREP?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg.Replace(',', '.');
@@ -1067,7 +1068,7 @@ namespace AppForBT5525
         public static bool SetLanPort(string port)
         {
             string str_cmd_o = "SYST:COMM:LAN:CONT " + port;
-            var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, 1000, true, true);
+            var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
@@ -1075,7 +1076,7 @@ namespace AppForBT5525
         //コマンドポートのポート番号を読み出す
         public static bool GetLanPort(out string rcvMsg)
         {
-            var ret = Program.form_Interface.SendQueryMsg("SYST:COMM:LAN:CONT?", 1000, true, true);
+            var ret = Program.form_Interface.SendQueryMsg("SYST:COMM:LAN:CONT?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg.Replace(" ", "").Trim('"');
@@ -1089,7 +1090,7 @@ namespace AppForBT5525
         }
         public static bool GetLanPortPrep(out string rcvMsg)
         {
-            var ret = Program.form_Interface.SendQueryMsg("SYST:COMM:LAN:CONT:PREP?", 1000, true, true);
+            var ret = Program.form_Interface.SendQueryMsg("SYST:COMM:LAN:CONT:PREP?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg.Replace(" ", "").Trim('"');
@@ -1107,7 +1108,7 @@ namespace AppForBT5525
         {
             // SetLanUpdate and SetLAN send the same command. They differ only in the third
             // argument, which is true here and false there.
-            var ret = Program.form_Interface.SendQueryMsg("SYST:COMM:LAN:UPD", 1000, true, true);
+            var ret = Program.form_Interface.SendQueryMsg("SYST:COMM:LAN:UPD", DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
@@ -1115,7 +1116,7 @@ namespace AppForBT5525
         //MACアドレスを得る
         public static bool GetMAC(out string rcvMsg)
         {
-            var ret = Program.form_Interface.SendQueryMsg("SYST:COMM:LAN:MAC?", 1000, true, true);
+            var ret = Program.form_Interface.SendQueryMsg("SYST:COMM:LAN:MAC?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 // Double quotes around the MAC address are removed. Spaces and separators are kept
@@ -1134,7 +1135,7 @@ namespace AppForBT5525
         public static bool SetLAN()
         {
             // This sends the same command as SetLanUpdate but with the third argument false.
-            var ret = Program.form_Interface.SendQueryMsg("SYST:COMM:LAN:UPD", 1000, false, true);
+            var ret = Program.form_Interface.SendQueryMsg("SYST:COMM:LAN:UPD", DEF_TIMEOUT, false, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
@@ -1144,14 +1145,14 @@ namespace AppForBT5525
         public static bool SetAutoDataOut(string mode)
         {
             string str_cmd_o = "SYST:COMM:DATA " + mode;
-            var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, 1000, true, true);
+            var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
 
         public static bool GetAutoDataOut(out string rcvMsg)
         {
-            bool ret = Program.form_Interface.SendQueryMsg("SYST:COMM:DATA?", 1000, true, true);
+            bool ret = Program.form_Interface.SendQueryMsg("SYST:COMM:DATA?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg;
@@ -1167,7 +1168,7 @@ namespace AppForBT5525
         public static bool SetCmdMoni(string onoff)
         {
             string str_cmd_o = "SYST:COMM:MONI " + onoff;
-            var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, 1000, true, true);
+            var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
@@ -1175,7 +1176,7 @@ namespace AppForBT5525
         //コマンドモニタ
         public static bool GetCmdMoni(out string rcvMsg)
         {
-            bool ret = Program.form_Interface.SendQueryMsg("SYST:COMM:MONI?", 1000, true, true);
+            bool ret = Program.form_Interface.SendQueryMsg("SYST:COMM:MONI?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg;
@@ -1192,7 +1193,7 @@ namespace AppForBT5525
         public static bool GetAdjTime(out string rcvMsg)
         {
 
-            bool ret = Program.form_Interface.SendQueryMsg("SYST:ADJ:DATE?", 1000, true, true);
+            bool ret = Program.form_Interface.SendQueryMsg("SYST:ADJ:DATE?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 // Commas in the date reply are replaced with slashes. For example, "2024,01,05"
@@ -1210,7 +1211,7 @@ namespace AppForBT5525
         public static bool GetCalTime(out string rcvMsg)
         {
 
-            bool ret = Program.form_Interface.SendQueryMsg("SYST:CAL:DATE?", 1000, true,true);
+            bool ret = Program.form_Interface.SendQueryMsg("SYST:CAL:DATE?", DEF_TIMEOUT, true,true);
             if (ret == true)
             {
                 // This uses the same comma-to-slash conversion as GetAdjTime.
@@ -1227,7 +1228,7 @@ namespace AppForBT5525
         public static bool GetAdjUser(out string rcvMsg)
         {
 
-            bool ret = Program.form_Interface.SendQueryMsg(":FACT:ADJ:CALIB:USER?", 1000, true, true);
+            bool ret = Program.form_Interface.SendQueryMsg(":FACT:ADJ:CALIB:USER?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg;
@@ -1246,7 +1247,7 @@ namespace AppForBT5525
         {
             // para is appended directly after the question mark, so the caller must include any
             // separator the instrument expects. The set form PanelSave adds a space.
-            bool ret = Program.form_Interface.SendQueryMsg("PAN:SAV?" + para, 1000, true, true);
+            bool ret = Program.form_Interface.SendQueryMsg("PAN:SAV?" + para, DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg;
@@ -1261,7 +1262,7 @@ namespace AppForBT5525
 
         public static bool PanelSave(string para)
         {
-            bool ret = Program.form_Interface.SendQueryMsg("PAN:SAV " + para, 1000, true, true);
+            bool ret = Program.form_Interface.SendQueryMsg("PAN:SAV " + para, DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
@@ -1279,7 +1280,7 @@ namespace AppForBT5525
         //パネル削除
         public static bool PanelClear(string para)
         {
-            bool ret = Program.form_Interface.SendQueryMsg("PAN:CLE " + para, 1000, true, true);
+            bool ret = Program.form_Interface.SendQueryMsg("PAN:CLE " + para, DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
@@ -1287,7 +1288,7 @@ namespace AppForBT5525
         //パネル名設定
         public static bool PanelName(string para)
         {
-            bool ret = Program.form_Interface.SendQueryMsg("PAN:NAME " + para, 1000, true, true);
+            bool ret = Program.form_Interface.SendQueryMsg("PAN:NAME " + para, DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
@@ -1296,7 +1297,7 @@ namespace AppForBT5525
         public static bool PanelNameQ(out string rcvMsg, string para )
         {
             // As in PanelSaveQ, para follows the question mark with no space added.
-            bool ret = Program.form_Interface.SendQueryMsg("PAN:NAME?" + para, 1000, true, true);
+            bool ret = Program.form_Interface.SendQueryMsg("PAN:NAME?" + para, DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg;
@@ -1315,7 +1316,7 @@ namespace AppForBT5525
         {
             string  str_cmd_o = "SYST:BACK " + offon;
 
-            var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, 1000, true, true);
+            var ret = Program.form_Interface.SendQueryMsg(str_cmd_o, DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }
@@ -1323,7 +1324,7 @@ namespace AppForBT5525
         //外部パネル保存
         public static bool GetBackup(out string rcvMsg)
         {
-            bool ret = Program.form_Interface.SendQueryMsg("SYST:BACK?", 1000, true, true);
+            bool ret = Program.form_Interface.SendQueryMsg("SYST:BACK?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg;
@@ -1348,7 +1349,7 @@ namespace AppForBT5525
             // Unlike most queries here, the error query sends false as its third argument, like
             // SetVolt, GetVolt, Reset and PanelLoad. Keep that argument as it is when copying this
             // call.
-            ret = Program.form_Interface.SendQueryMsg("SYST:ERR?", 1000,false,true);
+            ret = Program.form_Interface.SendQueryMsg("SYST:ERR?", DEF_TIMEOUT,false,true);
             if (ret == true)
             {
                 // When the send fails, the text parsed below is the interface's errMsg instead of
@@ -1383,7 +1384,7 @@ namespace AppForBT5525
         public static bool GetBddCount(out string rcvMsg, string str_type = "")
         {
             // A space is always sent after the question mark, even when str_type is empty.
-            bool ret = Program.form_Interface.SendQueryMsg("BDD:COUNT? " + str_type, 1000, true, true);
+            bool ret = Program.form_Interface.SendQueryMsg("BDD:COUNT? " + str_type, DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg;
@@ -1399,7 +1400,7 @@ namespace AppForBT5525
         //検出履歴
         public static bool GetBddMemory(out string rcvMsg)
         {
-            bool ret = Program.form_Interface.SendQueryMsg("BDD:MEM?", 1000, true, true);
+            bool ret = Program.form_Interface.SendQueryMsg("BDD:MEM?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg;
@@ -1441,7 +1442,7 @@ namespace AppForBT5525
         {
             // This is the same command as GetDebBddAll but with no count. It is sent with both
             // trailing flags false, unlike the normal getters.
-            bool ret = Program.form_Interface.SendQueryMsg("DEB:BDD?" ,  1000, false, false);
+            bool ret = Program.form_Interface.SendQueryMsg("DEB:BDD?" ,  DEF_TIMEOUT, false, false);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg;
@@ -1460,7 +1461,7 @@ namespace AppForBT5525
         {
             // The register width and address are passed to the instrument exactly as written. This
             // call and the next one differ only in the address.
-            bool ret = Program.form_Interface.SendQueryMsg("FACT:SYSTem:FPGA:READ? 16, 0x0200009C", 1000, false, false);
+            bool ret = Program.form_Interface.SendQueryMsg("FACT:SYSTem:FPGA:READ? 16, 0x0200009C", DEF_TIMEOUT, false, false);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg;
@@ -1477,7 +1478,7 @@ namespace AppForBT5525
         public static bool GetBddEvtAd_moni(out string rcvMsg)
         {
             // This reads the companion address of GetBddEvtAd_bdd with the same width and flags.
-            bool ret = Program.form_Interface.SendQueryMsg("FACT:SYSTem:FPGA:READ? 16, 0x0200009E", 1000, false, false);
+            bool ret = Program.form_Interface.SendQueryMsg("FACT:SYSTem:FPGA:READ? 16, 0x0200009E", DEF_TIMEOUT, false, false);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg;
@@ -1493,7 +1494,7 @@ namespace AppForBT5525
         //工場検出履歴
         public static bool GetFactBddMemory(out string rcvMsg)
         {
-            bool ret = Program.form_Interface.SendQueryMsg("FACT:BDD:MEM?", 1000, true, true);
+            bool ret = Program.form_Interface.SendQueryMsg("FACT:BDD:MEM?", DEF_TIMEOUT, true, true);
             if (ret == true)
             {
                 rcvMsg = Program.form_Interface.rcvMsg;
@@ -1509,7 +1510,7 @@ namespace AppForBT5525
 		//スペシャルコマンド
 		public static bool SpecialReset()
         {
-            bool ret = Program.form_Interface.SendQueryMsg(":SPECIAL:RESet", 1000, true, true);
+            bool ret = Program.form_Interface.SendQueryMsg(":SPECIAL:RESet", DEF_TIMEOUT, true, true);
             errMsg = Program.form_Interface.errMsg;
             return ret;
         }

@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using static Communication.Communication;
 
 namespace AppForBT5525
 {
@@ -42,12 +43,12 @@ namespace AppForBT5525
     private void Form_CommandTest_FormClosing(object sender, FormClosingEventArgs e)
     {
       // These go through Program.form_Interface and are not written to the log.
-      Program.form_Interface.SendQueryMsg(":HEADER OFF", 1000L, true, true);
-      Program.form_Interface.SendQueryMsg(":MEAS:VALID 255", 1000L, true, true);
-      Program.form_Interface.SendQueryMsg(":SYST:COMM:MON OFF", 1000L, true, true);
-      Program.form_Interface.SendQueryMsg(":SYST:DATA OFF,TYPE1", 1000L, true, true);
-      Program.form_Interface.SendQueryMsg("*CLS", 1000L, true, true);
-      Program.form_Interface.SendQueryMsg("*ESR?", 1000L, true, true);
+      Program.form_Interface.SendQueryMsg(":HEADER OFF", DEF_TIMEOUT, true, true);
+      Program.form_Interface.SendQueryMsg(":MEAS:VALID 255", DEF_TIMEOUT, true, true);
+      Program.form_Interface.SendQueryMsg(":SYST:COMM:MON OFF", DEF_TIMEOUT, true, true);
+      Program.form_Interface.SendQueryMsg(":SYST:DATA OFF,TYPE1", DEF_TIMEOUT, true, true);
+      Program.form_Interface.SendQueryMsg("*CLS", DEF_TIMEOUT, true, true);
+      Program.form_Interface.SendQueryMsg("*ESR?", DEF_TIMEOUT, true, true);
       // ヘッダー付加OFF
       SendAndReceive(":HEADER OFF");
     }

@@ -1,11 +1,11 @@
 using System;
 using System.Diagnostics;
-using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 
 using AppForBT5525.Properties;
 using StringExtensions;
+using static Communication.Communication;
 
 namespace AppForBT5525
 {
@@ -122,10 +122,8 @@ namespace AppForBT5525
             Cbx_usb_com_port.Enabled = true;
         }
 
-        public bool SendQueryMsg(string strMsg, long timeout = 1000, bool check = true, bool log = true)
+        public bool SendQueryMsg(string strMsg, long timeout = DEF_TIMEOUT, bool check = true, bool log = true)
         {
-            Regex rg = new Regex("[?]");
-
             // After every call, rcvMsg and errMsg hold the device's last reply and error text.
             bool rtc = intf.SendQueryMsg(strMsg, timeout, check);
             rcvMsg = intf.ReceiveBuf;
@@ -134,10 +132,8 @@ namespace AppForBT5525
             return rtc;
         }
 
-        public bool SendQueryMsg_all(string strMsg, int sampNum, long timeout = 1000, bool log = true)
+        public bool SendQueryMsg_all(string strMsg, int sampNum, long timeout = DEF_TIMEOUT, bool log = true)
         {
-            Regex rg = new Regex("[?]");
-
             bool rtc = intf.SendQueryMsg_all(strMsg, sampNum, timeout, true);
             rcvMsg = intf.ReceiveBuf;
             errMsg = intf.ErrorMsg;
