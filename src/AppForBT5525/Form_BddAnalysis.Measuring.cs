@@ -312,27 +312,27 @@ namespace AppForBT5525
                 target = 2;
             }
             //////////////////////////////
-            List<string> Byte_DebBdd_1day = new List<string>();
-            Command_BT5525.GetDebBddAll(ref Byte_DebBdd_1day, sampling_count);
-            // Byte_DebBdd_1day and the monitor arrays must each hold at least sampling_count
+            List<string> deb_bdd_records = new List<string>();
+            Command_BT5525.GetDebBddAll(ref deb_bdd_records, sampling_count);
+            // deb_bdd_records and the monitor arrays must each hold at least sampling_count
             // entries.
             for (int i = 0; i < sampling_count; i++)
             {
                 // Only 10-character records are parsed. A rejected record is logged and skipped,
                 // so its array slots keep their old values and the lists can end up with fewer
                 // than sampling_count rows.
-                if (Byte_DebBdd_1day[i].Length != 10)
+                if (deb_bdd_records[i].Length != 10)
                 {
-                    Console.WriteLine("data receive fail : " + Byte_DebBdd_1day[i]);
+                    Console.WriteLine("data receive fail : " + deb_bdd_records[i]);
                 }
                 else
                 {
-                    string dataVmoni = Byte_DebBdd_1day[i].Substring(Byte_DebBdd_1day[i].IndexOf("0x") + 2, 4);
-                    array_v_moni[i] = Convert.ToInt32(dataVmoni, 16) * 256 * 38.5855e-6 * AdjustData.VoltAdjGain + AdjustData.VoltAdjOffs;
+                    string dataVmoni = deb_bdd_records[i].Substring(deb_bdd_records[i].IndexOf("0x") + 2, 4);
+                    array_v_moni[i] = Convert.ToInt32(dataVmoni, 16) * 256 * ConstAdj.VAD_GAIN_500V * AdjustData.VoltAdjGain + AdjustData.VoltAdjOffs;
                     // The current part is whatever follows the four voltage digits. For example,
                     // "0x1234567B" gives voltage 0x1234 and current 0x567B, which is range index 3
                     // ("500k") and value 0x5678.
-                    string dataIDebBdd = Byte_DebBdd_1day[i].Remove(0, Byte_DebBdd_1day[i].IndexOf(dataVmoni) + 4);
+                    string dataIDebBdd = deb_bdd_records[i].Remove(0, deb_bdd_records[i].IndexOf(dataVmoni) + 4);
                     // The low two bits select the current range (0 to 3). They index both
                     // rangelimit and the rows of Iad_Adj.
                     int IMoni_Range = Convert.ToInt32(dataIDebBdd, 16) & 0x0003;
@@ -446,28 +446,28 @@ namespace AppForBT5525
             //"cvi_threshould" display to double
             double cvi_thr = 0;
             //search button ID:0~
-            int cbx_id = 0;
+            int btn_id = 0;
             // The button's position in Btn_bdd_evt, found by Name, is the index into the
             // array_cvi_* arrays.
             foreach (Button t_btn in Btn_bdd_evt)
-            {//Button.Name != Event button that displays cbx_id
+            {//Button.Name != Event button that displays btn_id
                 if (btn.Name == t_btn.Name)
                 {
                     break;
                 }
                 else
                 {
-                    cbx_id++;
+                    btn_id++;
                 }
             }
             cvi_thr = (double)Nud_bdd_cvi.Value;
             //Breakdown report screen
-            Form_BddEvent f_bddevt = new Form_BddEvent(cbx_id + 1,
-                                                        array_cvi_id[cbx_id] + 1,
-                                                        array_cvi_time[cbx_id],
-                                                        array_cvi_value[cbx_id],
+            Form_BddEvent f_bddevt = new Form_BddEvent(btn_id + 1,
+                                                        array_cvi_id[btn_id] + 1,
+                                                        array_cvi_time[btn_id],
+                                                        array_cvi_value[btn_id],
                                                         cvi_thr,
-                                                        array_flag_bit[cbx_id])
+                                                        array_flag_bit[btn_id])
             { StartPosition = FormStartPosition.CenterScreen };
             f_bddevt.Show();
             form_evt_list.Add(f_bddevt);

@@ -118,30 +118,20 @@ namespace AppForBT5525
 
         private void Refresh_CurrLim_Btns()
         {
-            int idx;
-            if (Cbx_currentlimit.SelectedIndex != 0)
-            {
-                idx = 0;
-            }
-            else
-            {
-                idx = 1;
-            }
-            // idx is 1 only when the first combo entry is selected, which Get_currentlimit treats
-            // as Manual. The charge time and DUT capacitance controls are shown only when idx is
-            // 0, which is the AUTO case.
-            bool flag_flag_visible = (idx == 1);
+            // The first combo entry is Manual, as Get_currentlimit treats it. The charge time and
+            // DUT capacitance controls are shown only in the AUTO case.
+            bool is_manual = (Cbx_currentlimit.SelectedIndex == 0);
 
-            Nud_currentlimit.Enabled = flag_flag_visible;
+            Nud_currentlimit.Enabled = is_manual;
 
-            Nud_chargetime.Visible = !flag_flag_visible;
-            label_chargetime.Visible = !flag_flag_visible;
-            label_chargetime_unit.Visible = !flag_flag_visible;
+            Nud_chargetime.Visible = !is_manual;
+            label_chargetime.Visible = !is_manual;
+            label_chargetime_unit.Visible = !is_manual;
 
-            Cbx_dutcapacity.Visible = !flag_flag_visible;
-            Nud_dutcapacity.Visible = !flag_flag_visible;
-            label_dutcapacity.Visible = !flag_flag_visible;
-            label_dutcapacity_unit.Visible = !flag_flag_visible;
+            Cbx_dutcapacity.Visible = !is_manual;
+            Nud_dutcapacity.Visible = !is_manual;
+            label_dutcapacity.Visible = !is_manual;
+            label_dutcapacity_unit.Visible = !is_manual;
 
         }
 
@@ -189,11 +179,11 @@ namespace AppForBT5525
                         // e.g. 12.3 is sent as "12.3E-03".
                         Command_BT5525.SetCurrentLimit(curr_board_read.ValueToString("G") + "E-03");
                         Command_BT5525.GetCurrentLimit(out string rd);
-                        rd.StringToValue(out double rd_toSendValue);
+                        rd.StringToValue(out double read_back);
                         // The setting counts as applied only when the read-back value equals the
                         // sent value exactly. Any difference in how the instrument echoes the
                         // number makes the check fail and shows the error message.
-                        if (curr_board_read == rd_toSendValue)
+                        if (curr_board_read == read_back)
                         {
                             flag_set = true;
                             _paramSetting.CurLim[2] = rd;
@@ -348,8 +338,8 @@ namespace AppForBT5525
                         // 4.7 is sent as "4.7E-09".
                         Command_BT5525.SetDutCapcity(capa_board_read.ValueToString("G") + "E-09");
                         Command_BT5525.GetDutCapcity(out string rd);
-                        rd.StringToValue(out double rd_toSendValue);
-                        if (capa_board_read == rd_toSendValue)
+                        rd.StringToValue(out double read_back);
+                        if (capa_board_read == read_back)
                         {
                             flag_set = true;
                             _paramSetting.Dutcap[2] = rd;
