@@ -278,8 +278,7 @@ namespace AppForBT5525
             string[] sec_str = new string[] { "F0", "F1", "F2", "F3" };
             num = Get_comp_decimal(val);
 
-            string ret = val.ValueToString(sec_str[num]);
-            return ret;
+            return val.ValueToString(sec_str[num]);
         }
         private bool Set_comp()
         {
@@ -771,9 +770,7 @@ namespace AppForBT5525
             // Index 0 of the combo box is treated as "manual". It maps to en = true, which enables
             // the current-limit entry and hides the charge-time and capacity controls. In auto,
             // the reverse applies.
-            int index = Cbx_currentlimit.SelectedIndex == 0 ? 1 : 0;
-
-            bool en = (index != 0);
+            bool en = (Cbx_currentlimit.SelectedIndex == 0);
 
             Nud_currentlimit.Enabled = en;
 
@@ -1016,7 +1013,7 @@ namespace AppForBT5525
         {
 
             Command_BT5525.GetDutCapcityAuto(out string ret_str);
-            Command_BT5525.GetDutCapcity(out string ret_str_ma);
+            Command_BT5525.GetDutCapcity(out string ret_str_nf);
 
             // "OFF" means manual (index 0), and anything else means auto (index 1).
             if (ret_str == "OFF")
@@ -1031,7 +1028,7 @@ namespace AppForBT5525
                 Nud_dutcapacity.Enabled = false;
             }
 
-            TryParse.StringToValue(ret_str_ma, out decimal read_val);
+            TryParse.StringToValue(ret_str_nf, out decimal read_val);
             Nud_dutcapacity.Value = read_val;
 
         }

@@ -436,9 +436,9 @@ namespace AppForBT5525
             // Measdata[2] must contain an 'E'. data[1] is the exponent text, and only the mantissa
             // goes through double formatting. For example "1.500E+09" becomes "1.5E+09".
             string[] data = str.Split('E');     
-            double data_kt;
-            StringExtensions.TryParse.StringToValue(data[0], out data_kt);
-            var meas = data_kt.ToString() + "E" + data[1];
+            double mantissa;
+            StringExtensions.TryParse.StringToValue(data[0], out mantissa);
+            var meas = mantissa.ToString() + "E" + data[1];
 
             comp = ConvCompData(comp);
             // The count stops at 99999. After that each new reading is written again into row

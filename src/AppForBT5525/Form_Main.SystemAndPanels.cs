@@ -983,8 +983,8 @@ namespace AppForBT5525
         {
             string message = "";
             string panel_name = "";
-            int idx = GetSelectedPanelNo() + 1;
-            Command_BT5525.PanelSaveQ(out string setting, idx.ValueToString("G"));
+            int panel_no = GetSelectedPanelNo() + 1;
+            Command_BT5525.PanelSaveQ(out string setting, panel_no.ValueToString("G"));
             if (setting == "1")//fileあり
             {
                 message = Resources.InfoOverwriteCheck;
@@ -999,12 +999,12 @@ namespace AppForBT5525
             }
             // A panel saved for the first time gets the default name PANEL_nn, for example
             // PANEL_03. An overwrite keeps the existing name.
-            Command_BT5525.PanelSave(idx.ValueToString("G"));
+            Command_BT5525.PanelSave(panel_no.ValueToString("G"));
             if (setting != "1")//fileなし
             {
-                panel_name = "PANEL_" + idx.ValueToString("00");
-                Command_BT5525.PanelName(idx.ValueToString("G") + ",\"" + panel_name + "\"");
-                Rbt_panel[idx-1].Text = idx.ValueToString("00") + " " + panel_name;
+                panel_name = "PANEL_" + panel_no.ValueToString("00");
+                Command_BT5525.PanelName(panel_no.ValueToString("G") + ",\"" + panel_name + "\"");
+                Rbt_panel[panel_no-1].Text = panel_no.ValueToString("00") + " " + panel_name;
             }
 
         }
@@ -1056,7 +1056,7 @@ namespace AppForBT5525
 
         private void Btn_start_Click(object sender, EventArgs e)
         {
-            bool noCheck = false;
+            bool startConfirmed = false;
 
             if (Settings.Default.StartCheck)
             {
@@ -1064,14 +1064,14 @@ namespace AppForBT5525
                 // warning is confirmed. With it off, measurement starts at once.
                 if (MessageBox.Show(Resources.InfoStartCheck+"\r\n"+ Resources.InfoHighVoltCheck, Resources.StrCheck, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) == DialogResult.OK)
                 {
-                    noCheck = true;
+                    startConfirmed = true;
                 }
             }
             else
             {
-                noCheck = true;
+                startConfirmed = true;
             }
-            if (noCheck)
+            if (startConfirmed)
             {
                 // The previous measurement data on the device is cleared before a new measurement
                 // starts.
