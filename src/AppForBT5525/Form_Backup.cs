@@ -153,25 +153,25 @@ namespace AppForBT5525
         /// </summary>
         static public void SetValues(ref Dictionary<string, string> dic)
         {
-            string[] keys;
-            keys = dic.Values.ToArray();
+            string[] values;
+            values = dic.Values.ToArray();
 
             Thread.Sleep(3000);
-            for (int i = 1; i <= keys.Length; i++)
+            for (int i = 1; i <= values.Length; i++)
             {
-                Command_BT5525.SetCommand(keys[i - 1]);
+                Command_BT5525.SetCommand(values[i - 1]);
             }
         }
 
 
 
         /// <summary>
-        /// sender must be a ProgressBar or the cast throws. Refreshing before each query keeps the
+        /// progressBar must be a ProgressBar or the cast throws. Refreshing before each query keeps the
         /// bar redrawn while blocking calls run on the UI thread.
         /// </summary>
-        static public void GetValues(ref Dictionary<string, string> dic, object sender)
+        static public void GetValues(ref Dictionary<string, string> dic, object progressBar)
         {
-            ProgressBar pg = (ProgressBar)sender;
+            ProgressBar pg = (ProgressBar)progressBar;
             string[] keys;
             // Keys are copied before the loop, because the loop writes into the same dictionary.
             keys = dic.Keys.ToArray();

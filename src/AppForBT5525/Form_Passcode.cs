@@ -11,7 +11,7 @@ namespace AppForBT5525
         #region Events method
         private void Form_Passcode_Load(object sender, EventArgs e)
         {
-            string panelname = "";
+            string passcode = "";
             string retstr;
 
             // The reply is expected to hold the passcode in double quotes. The parse keeps the
@@ -19,9 +19,9 @@ namespace AppForBT5525
             Command_BT5525.GetKeylockPasscode(out retstr);
 
             // parse passcode
-            panelname = retstr.Substring(retstr.IndexOf("\"") + 1, retstr.Length - (retstr.IndexOf("\"") + 2));
+            passcode = retstr.Substring(retstr.IndexOf("\"") + 1, retstr.Length - (retstr.IndexOf("\"") + 2));
 
-            Tbx_text.Text = panelname;
+            Tbx_text.Text = passcode;
         }
 
         private void Btn_ok_Click(object sender, EventArgs e)
@@ -55,25 +55,25 @@ namespace AppForBT5525
         /// <summary>
         /// 文字列がパスコードの仕様を満たしているか調べる
         /// </summary>
-        /// <param name="panelname"></param>
+        /// <param name="passcode"></param>
         /// <returns></returns>
-        private bool CheckPasscode(string panelname)
+        private bool CheckPasscode(string passcode)
         {
             // Empty is accepted. Otherwise the passcode must be 1 to 8 letters, digits or
             // underscores, matching the text box MaxLength of 8.
             bool checkout = false;
 
             //panelname为空的场合
-            if (panelname.Length == 0)
+            if (passcode.Length == 0)
             {
                 checkout = true;
                 return checkout;
             }
 
             //panelname不超过8字符
-            if (panelname.Length <= 8)
+            if (passcode.Length <= 8)
             {
-                if (new Regex("^[a-zA-Z0-9_]+$").IsMatch(panelname))
+                if (new Regex("^[a-zA-Z0-9_]+$").IsMatch(passcode))
                 {
                     checkout = true;
                 }

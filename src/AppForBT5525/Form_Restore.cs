@@ -79,7 +79,7 @@ namespace AppForBT5525
 		{
 			string buf = "";
 			string[] str;
-			bool noscan = false;
+			bool restoreSection = false;
 			Pgb_status.Style = ProgressBarStyle.Marquee;
 			Pgb_status.MarqueeAnimationSpeed = 50;
 			Pgb_status.Refresh();
@@ -121,31 +121,31 @@ namespace AppForBT5525
 					{
 						if (buf.IndexOf("#[PANEL]") >= 0 && this.Cbx_panel.Checked)
 						{
-							noscan = true;
+							restoreSection = true;
 						}
 						else if (buf.IndexOf("#[MEAS]") >= 0 && this.Cbx_meas.Checked)
 						{
 							Thread.Sleep(500);
-							noscan = true;
+							restoreSection = true;
 						}
 						else if (buf.IndexOf("#[SYS]") >= 0 && this.Cbx_sys.Checked)
 						{
-							noscan = true;
+							restoreSection = true;
 						}
 						else if (buf.IndexOf("#[IF]") >= 0 && this.Cbx_if.Checked)
 						{
-							noscan = true;
+							restoreSection = true;
 						}
 						else
 						{
-							noscan = false;
+							restoreSection = false;
 						}
 					}
 					else
 					{
 						// Only lines starting with ':' are sent. Other lines inside a selected
 						// section are ignored.
-						if (noscan && (buf.IndexOf(":") == 0))
+						if (restoreSection && (buf.IndexOf(":") == 0))
 						{
 							Command_BT5525.SetCommand(buf);
 						}
