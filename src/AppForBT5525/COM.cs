@@ -7,11 +7,11 @@ namespace AppForBT5525
     {
         public string GetPortNumber(string DeviceName)
         {
-            int val1 = DeviceName.IndexOf("(COM");
-            int val2 = DeviceName.LastIndexOf(")");
+            int start = DeviceName.IndexOf("(COM");
+            int end = DeviceName.LastIndexOf(")");
 
             // ()内のCOMポート名を取り出す
-            string comport = DeviceName[(val1 + 1)..val2];
+            string comport = DeviceName[(start + 1)..end];
 
             return comport;
         }

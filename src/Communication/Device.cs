@@ -446,16 +446,16 @@ namespace Communication
         /// <returns>True=成功<br/>False=失敗</returns>
         protected bool InitHeader()
         {
-            string ININ;
+            string setting;
             //現在の設定を取得
-            Command_BT5525.GetMeasValid(out ININ);
+            Command_BT5525.GetMeasValid(out setting);
             // The current instrument settings are saved before being overwritten, so they can be
             // restored later.
-            AppForBT5525.Properties.Settings.Default.MeasValid = ININ;
-            Command_BT5525.GetCmdMoni(out ININ);
-            AppForBT5525.Properties.Settings.Default.CmdMoni = ININ;
-            Command_BT5525.GetAutoDataOut(out ININ);
-            AppForBT5525.Properties.Settings.Default.AutoDataOut = ININ;
+            AppForBT5525.Properties.Settings.Default.MeasValid = setting;
+            Command_BT5525.GetCmdMoni(out setting);
+            AppForBT5525.Properties.Settings.Default.CmdMoni = setting;
+            Command_BT5525.GetAutoDataOut(out setting);
+            AppForBT5525.Properties.Settings.Default.AutoDataOut = setting;
             //ヘッダ無し
             bool ret = Program.form_Interface.SendQueryMsg(":HEADER OFF", Communication.DEF_TIMEOUT, true, true);
             //有効測定項目は全項目

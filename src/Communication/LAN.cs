@@ -127,8 +127,6 @@ namespace Communication
             bool ret = false;
             byte[] RecvBufStr = new byte[1024];
             Stopwatch sw = new();
-            // 受信成分格納変数
-            string strRecv = string.Empty;
 
             try
             {
